@@ -1,0 +1,10 @@
+/*
+ * Lists the states a Google Play purchase can be reported in.
+ */
+using UnityEngine;
+
+public enum GooglePurchaseState {
+	PURCHASED,
+	CANCELED,
+	REFUNDED
+}

@@ -1,0 +1,15 @@
+/*
+ * Marks this object's position in the editor with a small sphere gizmo in the chosen color.
+ */
+using UnityEngine;
+
+public class PointSelection : MonoBehaviour {
+
+    public Color color;
+
+    public void OnDrawGizmos () {
+        Gizmos.color = color;
+        Gizmos.DrawSphere(transform.position, 0.1f);
+	}
+
+}

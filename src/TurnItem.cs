@@ -1,0 +1,9 @@
+/*
+ * Tags an object with a turn type, which is NONE unless set in the inspector.
+ */
+using UnityEngine;
+public class TurnItem : MonoBehaviour {
+
+	public TurnType 		turnTypeItem =  TurnType.NONE;
+
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class buttons : MonoBehaviour {
+
+	public void CustomClick(GameObject go)
+	{
+		print ("podango");
+	}
+}
