@@ -4,6 +4,6 @@
 using UnityEngine;
 public class TurnItem : MonoBehaviour {
 
-	public TurnType 		turnTypeItem =  TurnType.NONE;
+	public TurnType 		turnTypeItem =  TurnType.Null;
 
 }

@@ -1,0 +1,288 @@
+/*
+ * Engine stand-in: the engine's value types and maths (vectors, quaternions, colours, rectangles,
+ * bounds, Mathf, Random), with only the members the game's scripts call.
+ */
+using System;
+
+namespace UnityEngine
+{
+	public struct Vector2
+	{
+		public float x, y;
+		public Vector2 (float x, float y) { this.x = x; this.y = y; }
+		public static Vector2 zero { get { return new Vector2 (0, 0); } }
+		public static Vector2 one { get { return new Vector2 (1, 1); } }
+		public float magnitude { get { return (float)Math.Sqrt (x * x + y * y); } }
+		public float sqrMagnitude { get { return x * x + y * y; } }
+		public Vector2 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
+		public static Vector2 operator + (Vector2 a, Vector2 b) { return new Vector2 (a.x + b.x, a.y + b.y); }
+		public static Vector2 operator - (Vector2 a, Vector2 b) { return new Vector2 (a.x - b.x, a.y - b.y); }
+		public static Vector2 operator - (Vector2 a) { return new Vector2 (-a.x, -a.y); }
+		public static Vector2 operator * (Vector2 a, float d) { return new Vector2 (a.x * d, a.y * d); }
+		public static Vector2 operator * (float d, Vector2 a) { return a * d; }
+		public static Vector2 operator / (Vector2 a, float d) { return new Vector2 (a.x / d, a.y / d); }
+		public static bool operator == (Vector2 a, Vector2 b) { return (a - b).sqrMagnitude < 1e-10f; }
+		public static bool operator != (Vector2 a, Vector2 b) { return !(a == b); }
+		public override bool Equals (object o) { return o is Vector2 v && v == this; }
+		public override int GetHashCode () { return x.GetHashCode () ^ y.GetHashCode () << 2; }
+		public static implicit operator Vector3 (Vector2 v) { return new Vector3 (v.x, v.y, 0); }
+		public static implicit operator Vector2 (Vector3 v) { return new Vector2 (v.x, v.y); }
+		public static float Distance (Vector2 a, Vector2 b) { return (a - b).magnitude; }
+		public static Vector2 Lerp (Vector2 a, Vector2 b, float t) { t = Mathf.Clamp01 (t); return a + (b - a) * t; }
+		public static float Angle (Vector2 a, Vector2 b) { return Vector3.Angle (a, b); }
+		public override string ToString () { return string.Format ("({0:F1}, {1:F1})", x, y); }
+	}
+
+	public struct Vector3
+	{
+		public float x, y, z;
+		public Vector3 (float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
+		public Vector3 (float x, float y) { this.x = x; this.y = y; z = 0; }
+		public float this[int i]
+		{
+			get { return i == 0 ? x : i == 1 ? y : z; }
+			set { if (i == 0) x = value; else if (i == 1) y = value; else z = value; }
+		}
+		public static Vector3 zero { get { return new Vector3 (0, 0, 0); } }
+		public static Vector3 one { get { return new Vector3 (1, 1, 1); } }
+		public static Vector3 forward { get { return new Vector3 (0, 0, 1); } }
+		public static Vector3 back { get { return new Vector3 (0, 0, -1); } }
+		public static Vector3 up { get { return new Vector3 (0, 1, 0); } }
+		public static Vector3 down { get { return new Vector3 (0, -1, 0); } }
+		public static Vector3 left { get { return new Vector3 (-1, 0, 0); } }
+		public static Vector3 right { get { return new Vector3 (1, 0, 0); } }
+		public float magnitude { get { return (float)Math.Sqrt (x * x + y * y + z * z); } }
+		public float sqrMagnitude { get { return x * x + y * y + z * z; } }
+		public Vector3 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
+		public void Normalize () { this = normalized; }
+		public void Set (float nx, float ny, float nz) { x = nx; y = ny; z = nz; }
+		public static Vector3 operator + (Vector3 a, Vector3 b) { return new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z); }
+		public static Vector3 operator - (Vector3 a, Vector3 b) { return new Vector3 (a.x - b.x, a.y - b.y, a.z - b.z); }
+		public static Vector3 operator - (Vector3 a) { return new Vector3 (-a.x, -a.y, -a.z); }
+		public static Vector3 operator * (Vector3 a, float d) { return new Vector3 (a.x * d, a.y * d, a.z * d); }
+		public static Vector3 operator * (float d, Vector3 a) { return a * d; }
+		public static Vector3 operator / (Vector3 a, float d) { return new Vector3 (a.x / d, a.y / d, a.z / d); }
+		public static bool operator == (Vector3 a, Vector3 b) { return (a - b).sqrMagnitude < 1e-10f; }
+		public static bool operator != (Vector3 a, Vector3 b) { return !(a == b); }
+		public override bool Equals (object o) { return o is Vector3 v && v == this; }
+		public override int GetHashCode () { return x.GetHashCode () ^ y.GetHashCode () << 2 ^ z.GetHashCode () >> 2; }
+		public static Vector3 Scale (Vector3 a, Vector3 b) { return new Vector3 (a.x * b.x, a.y * b.y, a.z * b.z); }
+		public static float Dot (Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
+		public static Vector3 Cross (Vector3 a, Vector3 b) { return new Vector3 (a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x); }
+		public static float Distance (Vector3 a, Vector3 b) { return (a - b).magnitude; }
+		public static Vector3 Lerp (Vector3 a, Vector3 b, float t) { t = Mathf.Clamp01 (t); return a + (b - a) * t; }
+		public static Vector3 Slerp (Vector3 a, Vector3 b, float t) { return Lerp (a, b, t); }
+		public static Vector3 MoveTowards (Vector3 a, Vector3 b, float maxDelta)
+		{
+			Vector3 d = b - a;
+			float m = d.magnitude;
+			return m <= maxDelta || m == 0f ? b : a + d / m * maxDelta;
+		}
+		public static float Angle (Vector3 a, Vector3 b)
+		{
+			float d = a.magnitude * b.magnitude;
+			return d < 1e-10f ? 0f : (float)(Math.Acos (Mathf.Clamp (Dot (a, b) / d, -1f, 1f)) * Mathf.Rad2Deg);
+		}
+		public override string ToString () { return string.Format ("({0:F1}, {1:F1}, {2:F1})", x, y, z); }
+	}
+
+	public struct Vector4
+	{
+		public float x, y, z, w;
+		public Vector4 (float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
+		public static Vector4 zero { get { return new Vector4 (0, 0, 0, 0); } }
+		public static Vector4 operator + (Vector4 a, Vector4 b) { return new Vector4 (a.x + b.x, a.y + b.y, a.z + b.z, a.w + b.w); }
+		public static Vector4 operator * (Vector4 a, float d) { return new Vector4 (a.x * d, a.y * d, a.z * d, a.w * d); }
+	}
+
+	public struct Quaternion
+	{
+		public float x, y, z, w;
+		public Quaternion (float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
+		public static Quaternion identity { get { return new Quaternion (0, 0, 0, 1); } }
+
+		public static Quaternion operator * (Quaternion a, Quaternion b)
+		{
+			return new Quaternion (
+				a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
+				a.w * b.y + a.y * b.w + a.z * b.x - a.x * b.z,
+				a.w * b.z + a.z * b.w + a.x * b.y - a.y * b.x,
+				a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
+		}
+		public static Vector3 operator * (Quaternion q, Vector3 v)
+		{
+			var u = new Vector3 (q.x, q.y, q.z);
+			Vector3 t = 2f * Vector3.Cross (u, v);
+			return v + q.w * t + Vector3.Cross (u, t);
+		}
+		public static bool operator == (Quaternion a, Quaternion b) { return Math.Abs (Dot (a, b)) > 0.999999f; }
+		public static bool operator != (Quaternion a, Quaternion b) { return !(a == b); }
+		public override bool Equals (object o) { return o is Quaternion q && q == this; }
+		public override int GetHashCode () { return x.GetHashCode () ^ y.GetHashCode () ^ z.GetHashCode () ^ w.GetHashCode (); }
+		public static float Dot (Quaternion a, Quaternion b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
+		public static Quaternion Inverse (Quaternion q) { return new Quaternion (-q.x, -q.y, -q.z, q.w); }
+
+		public static Quaternion AngleAxis (float angle, Vector3 axis)
+		{
+			Vector3 n = axis.normalized;
+			double h = angle * Mathf.Deg2Rad / 2;
+			float s = (float)Math.Sin (h);
+			return new Quaternion (n.x * s, n.y * s, n.z * s, (float)Math.Cos (h));
+		}
+		/// <summary>Rotates about z, then x, then y, as the engine does.</summary>
+		public static Quaternion Euler (float ex, float ey, float ez)
+		{
+			return AngleAxis (ey, Vector3.up) * AngleAxis (ex, Vector3.right) * AngleAxis (ez, Vector3.forward);
+		}
+		public static Quaternion Euler (Vector3 e) { return Euler (e.x, e.y, e.z); }
+		public Vector3 eulerAngles
+		{
+			get {
+				Vector3 f = this * Vector3.forward, u = this * Vector3.up;
+				float ex = (float)(Math.Asin (Mathf.Clamp (-f.y, -1f, 1f)) * Mathf.Rad2Deg);
+				float ey = (float)(Math.Atan2 (f.x, f.z) * Mathf.Rad2Deg);
+				Quaternion noRoll = Euler (ex, ey, 0);
+				Vector3 u0 = Inverse (noRoll) * u;
+				float ez = (float)(Math.Atan2 (-u0.x, u0.y) * Mathf.Rad2Deg);
+				return new Vector3 (Wrap (ex), Wrap (ey), Wrap (ez));
+			}
+			set { this = Euler (value); }
+		}
+		static float Wrap (float a) { a %= 360f; if (a < 0) a += 360f; return Math.Abs (a - 360f) < 1e-3f || Math.Abs (a) < 1e-3f ? 0f : a; }
+
+		public static Quaternion LookRotation (Vector3 forward) { return LookRotation (forward, Vector3.up); }
+		public static Quaternion LookRotation (Vector3 forward, Vector3 up)
+		{
+			Vector3 f = forward.normalized;
+			if (f == Vector3.zero) return identity;
+			float yaw = (float)(Math.Atan2 (f.x, f.z) * Mathf.Rad2Deg);
+			float pitch = (float)(Math.Asin (Mathf.Clamp (-f.y, -1f, 1f)) * Mathf.Rad2Deg);
+			return Euler (pitch, yaw, 0);
+		}
+		public static Quaternion Slerp (Quaternion a, Quaternion b, float t)
+		{
+			t = Mathf.Clamp01 (t);
+			float d = Dot (a, b);
+			if (d < 0) { b = new Quaternion (-b.x, -b.y, -b.z, -b.w); d = -d; }
+			if (d > 0.9995f) return Normal (new Quaternion (a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t, a.w + (b.w - a.w) * t));
+			double th = Math.Acos (d), s = Math.Sin (th);
+			float wa = (float)(Math.Sin ((1 - t) * th) / s), wb = (float)(Math.Sin (t * th) / s);
+			return new Quaternion (a.x * wa + b.x * wb, a.y * wa + b.y * wb, a.z * wa + b.z * wb, a.w * wa + b.w * wb);
+		}
+		public static Quaternion Lerp (Quaternion a, Quaternion b, float t) { return Slerp (a, b, t); }
+		public static Quaternion RotateTowards (Quaternion a, Quaternion b, float maxDegrees)
+		{
+			float angle = Angle (a, b);
+			return angle == 0f ? b : Slerp (a, b, Math.Min (1f, maxDegrees / angle));
+		}
+		public static float Angle (Quaternion a, Quaternion b) { return (float)(Math.Acos (Math.Min (Math.Abs (Dot (a, b)), 1f)) * 2f * Mathf.Rad2Deg); }
+		static Quaternion Normal (Quaternion q)
+		{
+			float m = (float)Math.Sqrt (Dot (q, q));
+			return new Quaternion (q.x / m, q.y / m, q.z / m, q.w / m);
+		}
+		public override string ToString () { return string.Format ("({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
+	}
+
+	public struct Color
+	{
+		public float r, g, b, a;
+		public Color (float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
+		public Color (float r, float g, float b) : this (r, g, b, 1f) { }
+		public static Color white { get { return new Color (1, 1, 1); } }
+		public static Color black { get { return new Color (0, 0, 0); } }
+		public static Color red { get { return new Color (1, 0, 0); } }
+		public static Color green { get { return new Color (0, 1, 0); } }
+		public static Color blue { get { return new Color (0, 0, 1); } }
+		public static Color yellow { get { return new Color (1, 0.92f, 0.016f); } }
+		public static Color gray { get { return new Color (0.5f, 0.5f, 0.5f); } }
+		public static Color grey { get { return gray; } }
+		public static Color clear { get { return new Color (0, 0, 0, 0); } }
+		public static Color Lerp (Color x, Color y, float t)
+		{
+			t = Mathf.Clamp01 (t);
+			return new Color (x.r + (y.r - x.r) * t, x.g + (y.g - x.g) * t, x.b + (y.b - x.b) * t, x.a + (y.a - x.a) * t);
+		}
+		public static bool operator == (Color x, Color y) { return x.r == y.r && x.g == y.g && x.b == y.b && x.a == y.a; }
+		public static bool operator != (Color x, Color y) { return !(x == y); }
+		public override bool Equals (object o) { return o is Color c && c == this; }
+		public override int GetHashCode () { return r.GetHashCode () ^ g.GetHashCode () ^ b.GetHashCode () ^ a.GetHashCode (); }
+		public override string ToString () { return string.Format ("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
+	}
+
+	public struct Rect
+	{
+		public float x, y, width, height;
+		public Rect (float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+		public float xMin { get { return x; } }
+		public float yMin { get { return y; } }
+		public float xMax { get { return x + width; } }
+		public float yMax { get { return y + height; } }
+		public Vector2 center { get { return new Vector2 (x + width / 2, y + height / 2); } }
+		public bool Contains (Vector2 p) { return p.x >= x && p.x < xMax && p.y >= y && p.y < yMax; }
+		public bool Contains (Vector3 p) { return Contains ((Vector2)p); }
+	}
+
+	public struct Bounds
+	{
+		public Vector3 center, size;
+		public Bounds (Vector3 center, Vector3 size) { this.center = center; this.size = size; }
+		public Vector3 extents { get { return size * 0.5f; } }
+		public Vector3 min { get { return center - extents; } }
+		public Vector3 max { get { return center + extents; } }
+		public bool Intersects (Bounds o)
+		{
+			return min.x <= o.max.x && max.x >= o.min.x && min.y <= o.max.y && max.y >= o.min.y && min.z <= o.max.z && max.z >= o.min.z;
+		}
+		public bool Contains (Vector3 p) { return p.x >= min.x && p.x <= max.x && p.y >= min.y && p.y <= max.y && p.z >= min.z && p.z <= max.z; }
+	}
+
+	public static class Mathf
+	{
+		public const float PI = (float)Math.PI;
+		public const float Deg2Rad = PI / 180f;
+		public const float Rad2Deg = 180f / PI;
+		public const float Infinity = float.PositiveInfinity;
+		public const float Epsilon = float.Epsilon;
+		public static float Abs (float f) { return Math.Abs (f); }
+		public static int Abs (int f) { return Math.Abs (f); }
+		public static float Sin (float f) { return (float)Math.Sin (f); }
+		public static float Cos (float f) { return (float)Math.Cos (f); }
+		public static float Tan (float f) { return (float)Math.Tan (f); }
+		public static float Atan (float f) { return (float)Math.Atan (f); }
+		public static float Atan2 (float y, float x) { return (float)Math.Atan2 (y, x); }
+		public static float Acos (float f) { return (float)Math.Acos (f); }
+		public static float Asin (float f) { return (float)Math.Asin (f); }
+		public static float Sqrt (float f) { return (float)Math.Sqrt (f); }
+		public static float Pow (float f, float p) { return (float)Math.Pow (f, p); }
+		public static float Sign (float f) { return f >= 0f ? 1f : -1f; }
+		public static float Min (float a, float b) { return a < b ? a : b; }
+		public static int Min (int a, int b) { return a < b ? a : b; }
+		public static float Max (float a, float b) { return a > b ? a : b; }
+		public static int Max (int a, int b) { return a > b ? a : b; }
+		public static float Floor (float f) { return (float)Math.Floor (f); }
+		public static float Ceil (float f) { return (float)Math.Ceiling (f); }
+		public static float Round (float f) { return (float)Math.Round (f, MidpointRounding.ToEven); }
+		public static int FloorToInt (float f) { return (int)Math.Floor (f); }
+		public static int CeilToInt (float f) { return (int)Math.Ceiling (f); }
+		public static int RoundToInt (float f) { return (int)Math.Round (f, MidpointRounding.ToEven); }
+		public static float Clamp (float v, float min, float max) { return v < min ? min : v > max ? max : v; }
+		public static int Clamp (int v, int min, int max) { return v < min ? min : v > max ? max : v; }
+		public static float Clamp01 (float v) { return Clamp (v, 0f, 1f); }
+		public static float Lerp (float a, float b, float t) { return a + (b - a) * Clamp01 (t); }
+		public static float MoveTowards (float a, float b, float maxDelta) { return Math.Abs (b - a) <= maxDelta ? b : a + Math.Sign (b - a) * maxDelta; }
+		public static float Repeat (float t, float length) { return Clamp (t - Floor (t / length) * length, 0f, length); }
+		public static float PingPong (float t, float length) { t = Repeat (t, length * 2f); return length - Math.Abs (t - length); }
+		public static bool Approximately (float a, float b) { return Math.Abs (b - a) < Math.Max (1e-6f * Math.Max (Math.Abs (a), Math.Abs (b)), 1e-6f); }
+	}
+
+	public static class Random
+	{
+		static System.Random rng = new System.Random ();
+		/// <summary>Makes the sequence repeatable (the host and tests may seed it).</summary>
+		public static void InitState (int seed) { rng = new System.Random (seed); }
+		public static float value { get { return (float)rng.NextDouble (); } }
+		public static float Range (float min, float max) { return min + (float)rng.NextDouble () * (max - min); }
+		public static int Range (int min, int max) { return max <= min ? min : rng.Next (min, max); }
+	}
+}
