@@ -1360,6 +1360,7 @@ public class Controller : MonoBehaviour
 			animal = Animal.Rhino;
 			DashFlag = true;
 			GameControl.gc.megaheadstartCount -= 1;
+			gameDb.setMegaheadstartBoost (GameControl.gc.megaheadstartCount);
 			if (BgWorld.instance.currlevel == 28) {
 				int power = gameDb.getMegaheadstartBoost ();
 				gameDb.setMegaheadstartBoost (power+1);
@@ -1417,7 +1418,7 @@ public class Controller : MonoBehaviour
 				GameAttribute.gameAttribute.rabbitDistance += GameAttribute.gameAttribute.speed*Time.deltaTime  ;
 			}
 			
-			if(animal == Animal.Rhino){
+			if(animal == Animal.Rhino && GameAttribute.gameAttribute.distance>0.0f && !GameAttribute.gameAttribute.pause){
 				GameAttribute.gameAttribute.rhinoDistance += GameAttribute.gameAttribute.speed*Time.deltaTime ;
 			}
 			
@@ -3203,7 +3204,7 @@ public class Controller : MonoBehaviour
 		timeSprint=time;
 
 
-		StartCoroutine(CancelSprint());
+		StartCoroutine("CancelSprint");
 	}
 	
 	IEnumerator CancelSprint() {
@@ -3290,7 +3291,7 @@ public class Controller : MonoBehaviour
 
 		if(BgWorld.instance.currlevel == 4) {
 		}
-		StartCoroutine(CancleAutoTransform());
+		StartCoroutine("CancleAutoTransform");
 	}
 	
 	IEnumerator CancleAutoTransform() {
@@ -3324,7 +3325,7 @@ public class Controller : MonoBehaviour
 		} else if(BgWorld.instance.currlevel == 20) {
 		}
 		timeJump=time;
-		StartCoroutine(CancelSlowSpeed());
+		StartCoroutine("CancelSlowSpeed");
 		
 	}
 	
@@ -3423,7 +3424,7 @@ public class Controller : MonoBehaviour
 		StopCoroutine("CancleJumpDouble");
 		isDoubleJump = true;
 		timeJump=time;
-		StartCoroutine(CancleJumpDouble());
+		StartCoroutine("CancleJumpDouble");
 		
 	}
 	
@@ -3441,7 +3442,7 @@ public class Controller : MonoBehaviour
 		StopCoroutine("CancleMultiply");
 		isMultiply = true;
 		timeMultiply=time;
-		StartCoroutine(CancleMultiply());
+		StartCoroutine("CancleMultiply");
 		
 	}
 	
