@@ -88,9 +88,9 @@ namespace Host
 			if (go == null) { EngineLoop.Output ("no active object " + name); return; }
 			Button b = go.GetComponent<Button> ();
 			Toggle t = go.GetComponent<Toggle> ();
-			if (b != null) { if (b.interactable) b.onClick.Invoke (); }
-			else if (t != null) { if (t.interactable) t.isOn = !t.isOn; }
-			else go.SendMessage ("OnClick", SendMessageOptions.DontRequireReceiver);
+			if (b != null) { if (b.interactable) EngineLoop.Guard (b.onClick.Invoke); }
+			else if (t != null) { if (t.interactable) EngineLoop.Guard (() => t.isOn = !t.isOn); }
+			else EngineLoop.Guard (() => go.SendMessage ("OnClick", SendMessageOptions.DontRequireReceiver));
 			EngineLoop.Frame ();
 		}
 
@@ -104,7 +104,8 @@ namespace Host
 			EngineLoop.Frame ();
 		}
 
-		/// <summary>A touch swipe: the mouse pressed at the middle of the screen, dragged a third of the screen, released.</summary>
+		/// <summary>A touch swipe: the mouse pressed at the middle of the screen, dragged a third of the screen, released.
+		/// Up and down lean right a little, as a finger does (the run's swipe reading needs some sideways motion).</summary>
 		public void Swipe (string direction)
 		{
 			var start = new Vector3 (Screen.width / 2f, Screen.height / 2f, 0f);
@@ -113,8 +114,8 @@ namespace Host
 			switch (direction) {
 			case "left": delta = new Vector3 (-d, 0, 0); break;
 			case "right": delta = new Vector3 (d, 0, 0); break;
-			case "up": delta = new Vector3 (0, d, 0); break;
-			case "down": delta = new Vector3 (0, -d, 0); break;
+			case "up": delta = new Vector3 (d / 20f, d, 0); break;
+			case "down": delta = new Vector3 (d / 20f, -d, 0); break;
 			default: EngineLoop.Output ("swipe left|right|up|down"); return;
 			}
 			const int steps = 4;

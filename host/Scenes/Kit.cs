@@ -65,7 +65,13 @@ namespace Host
 		public static void OnClick (Button b, Component target, string method, object arg = null)
 		{
 			MethodInfo m = Method (target.GetType (), method, arg == null ? 0 : 1);
-			b.onClick.AddListener (() => m.Invoke (target, arg == null ? null : new[] { arg }));
+			b.onClick.AddListener (() => {
+				try {
+					m.Invoke (target, arg == null ? null : new[] { arg });
+				} catch (TargetInvocationException e) {
+					System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture (e.InnerException).Throw ();
+				}
+			});
 		}
 
 		public static MethodInfo Method (Type t, string name, int args)

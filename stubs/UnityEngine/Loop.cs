@@ -125,9 +125,23 @@ namespace UnityEngine
 
 		static object Magic (MonoBehaviour mb, string method)
 		{
-			object r = Messages.Invoke (mb, method, null, out bool found);
+			object r = null;
+			Guard (() => r = Messages.Invoke (mb, method, null, out bool found));
 			if (r is IEnumerator e) StartCoroutine (mb, e, method);
 			return r;
+		}
+
+		/// <summary>As the engine does, an exception in a script is logged and the frame goes on.</summary>
+		public static bool Guard (Action a)
+		{
+			try {
+				a ();
+				return true;
+			} catch (Exception e) {
+				string at = (e.StackTrace ?? "").Split ('\n').FirstOrDefault () ?? "";
+				Debug.LogError (e.GetType ().Name + ": " + e.Message + " " + at.Trim ());
+				return false;
+			}
 		}
 
 		internal static Coroutine StartCoroutine (MonoBehaviour owner, IEnumerator routine, string method)
@@ -145,7 +159,9 @@ namespace UnityEngine
 		{
 			while (!c.done) {
 				IEnumerator top = c.stack.Peek ();
-				if (!top.MoveNext ()) {
+				bool more = false;
+				if (!Guard (() => more = top.MoveNext ())) { c.done = true; coroutines.Remove (c); return; }
+				if (!more) {
 					c.stack.Pop ();
 					if (c.stack.Count == 0) { c.done = true; coroutines.Remove (c); }
 					continue;
@@ -232,7 +248,7 @@ namespace UnityEngine
 				invokes.Remove (v);
 				if (!v.mb) continue;
 				if (v.repeat >= 0f) invokes.Add ((v.mb, v.method, v.at + Math.Max (v.repeat, Step), v.repeat));
-				Messages.Call (v.mb, v.method, null);
+				Guard (() => Messages.Call (v.mb, v.method, null));
 			}
 			foreach (GameObject go in Objects ()) if (go.activeInHierarchy) foreach (Animator a in go.GetComponents<Animator> ()) a.Advance (Time.deltaTime);
 			Each ("LateUpdate");
@@ -271,7 +287,7 @@ namespace UnityEngine
 		static void SendTrigger (Collider to, Collider other)
 		{
 			foreach (Component c in to.gameObject.components.ToList ())
-				if (c is MonoBehaviour mb && mb.enabled && !mb.destroyed) Messages.Invoke (mb, "OnTriggerEnter", other, out bool found);
+				if (c is MonoBehaviour mb && mb.enabled && !mb.destroyed) Guard (() => Messages.Invoke (mb, "OnTriggerEnter", other, out bool found));
 		}
 
 		/// <summary>Runs frames for the given seconds of game time (at least one frame).</summary>
@@ -284,7 +300,7 @@ namespace UnityEngine
 		/// <summary>Forgets all state: scenes stay registered; used before a fresh start.</summary>
 		public static void Reset ()
 		{
-			foreach (GameObject go in objects.ToList ()) go.destroyed = true;
+			foreach (GameObject go in objects.ToList ()) { go.destroyed = true; foreach (Component c in go.components) c.destroyed = true; }
 			objects.Clear (); coroutines.Clear (); invokes.Clear (); destroys.Clear (); touching.Clear ();
 			BeforeFrames.Clear ();
 			pendingScene = null;
