@@ -81,11 +81,17 @@ namespace Host
 			return GameObject.Find (name) ?? EngineLoop.Objects ().FirstOrDefault (g => g.activeInHierarchy && g.name == name);
 		}
 
-		/// <summary>A Button's listeners, a Toggle's flip, else the object's OnClick message; then a frame runs.</summary>
+		/// <summary>A Button's listeners, a Toggle's flip, else the object's OnClick message (with no such object, an OnGUI button of that label); then a frame runs.</summary>
 		public void Click (string name)
 		{
 			GameObject go = Find (name);
-			if (go == null) { EngineLoop.Output ("no active object " + name); return; }
+			if (go == null) {
+				// Not an object: maybe a button that a script draws in OnGUI with that label.
+				GUILayout.Clicked = name;
+				EngineLoop.Frame ();
+				if (GUILayout.Clicked != null) { GUILayout.Clicked = null; EngineLoop.Output ("no active object " + name); }
+				return;
+			}
 			Button b = go.GetComponent<Button> ();
 			Toggle t = go.GetComponent<Toggle> ();
 			if (b != null) { if (b.interactable) EngineLoop.Guard (b.onClick.Invoke); }

@@ -1412,6 +1412,10 @@ public class Controller : MonoBehaviour
 			
 			if(GameAttribute.gameAttribute.distance > 0.0f && !GameAttribute.gameAttribute.pause) {
 				GameAttribute.gameAttribute.CoinDistance += GameAttribute.gameAttribute.speed*Time.deltaTime;
+				int m = gameDb.getMissionLevel();
+				if(m == 9 || m == 29 || (animal == Animal.Rabbit && (m == 10 || m == 21)) || (animal == Animal.Deer && m == 11) || (animal == Animal.Rhino && (m == 12 || m == 24))) {
+					missionsAndLevel.instance.CoinDist += GameAttribute.gameAttribute.speed*Time.deltaTime;
+				}
 			}
 			
 			if((int)animal == Rabbits && GameAttribute.gameAttribute.distance>0.0f && !GameAttribute.gameAttribute.pause){

@@ -418,8 +418,8 @@ public class GameControl : MonoBehaviour {
 		}
 
 		// Once missionsAndLevel reports level end, the game is paused, home2 replaces retry, and
-		// EnableGameOver titles the results MISSION COMPLETE.
-		if(missionsAndLevel.instance.levelEndActivate)
+		// EnableGameOver titles the results MISSION COMPLETE, once: it stops play.
+		if(missionsAndLevel.instance.levelEndActivate && GameAttribute.gameAttribute.isPlaying)
 		{
 			GameAttribute.gameAttribute.Pause(true);
 			home2.active = true;
@@ -495,6 +495,7 @@ public class GameControl : MonoBehaviour {
 		shieldCount = gameDb.getshieldBoost();
 		shieldCount = shieldCount - 1;
 		gameDb.setshieldBoost(shieldCount);
+		missionsAndLevel.instance.sheildBoostCnt++;
 		Controller.instace.ShieldPower();
 	}
 	/// <summary>
@@ -505,12 +506,14 @@ public class GameControl : MonoBehaviour {
 		nutroPowerCount = gameDb.getNutropowerBoost();
 		nutroPowerCount = nutroPowerCount - 1;
 		gameDb.setNutropowerBoost(nutroPowerCount);
+		missionsAndLevel.instance.NutroCnt++;
 		Controller.instace.NutroPower();
 
 	}
 	public void headStartPower()
 	{
 		// Unlike the other boost methods, this spends no stored count here.
+		missionsAndLevel.instance.highSpeedCnt++;
 		Controller.instace.headStart();
 
 	}
@@ -522,6 +525,7 @@ public class GameControl : MonoBehaviour {
 		autoTransCount = gameDb.getAutoTransformBoost();
 		autoTransCount = autoTransCount - 1;
 		gameDb.setAutoTransformBoost(autoTransCount);
+		missionsAndLevel.instance.AutoCnt++;
 		Controller.instace.AutoTransform(20.0f);
 	}
 	/// <summary>

@@ -507,7 +507,7 @@ public class missionsAndLevel : MonoBehaviour {
 					gameDb.setLevel23("false");
 					gameDb.setLevel24("true");
 					gameDb.setFinalLevel(level+1);
-					gameDb.setTotalCoin(gameDb.getTotalCoin()+10);
+					gameDb.setTotalGems(gameDb.getTotalGems()+10);
 					
 				}
 				print("finish "+gameDb.GetFirstMission());
@@ -567,7 +567,7 @@ public class missionsAndLevel : MonoBehaviour {
 				
 			break;
 		case 27:
-			if((gameDb.getFinalLevel()==level)&&!levelEndActivate&&(NutroCnt>=mission27Val1)&&(AutoCnt>=mission27Val2)&&(sheildBoostCnt>=2)){
+			if((gameDb.getFinalLevel()==level)&&!levelEndActivate&&(NutroCnt>=mission27Val1)&&(AutoCnt>=mission27Val2)&&(sheildBoostCnt>=mission27Val3)){
 				
 				runMissionNotification(FinishText,gameDb.GetReward());
 				levelEndActivate=true;
