@@ -17,22 +17,28 @@ namespace Host
 			while (!host.Quit && (line = Console.ReadLine ()) != null) {
 				Print ("> " + line);
 				if (line.Trim () == "quit") break;
+				plain = line.Trim () == "look";
 				host.Execute (line);
+				plain = false;
 			}
 			Print (null);
 			return 0;
 		}
 
-		static string last;
+		static string last, lastShape;
 		static int repeats;
+		static bool plain;
 
-		/// <summary>Writes a line, folding a run of the same line (a script printing every frame) into a count.</summary>
+		/// <summary>Writes a line, folding a run of lines that differ only in their numbers (a script printing
+		/// every frame) into a count and the last of them; the look command's lines stay whole.</summary>
 		static void Print (string line)
 		{
-			if (line == last && line != null) { repeats++; return; }
-			if (repeats > 0) Console.WriteLine ("  (the line above {0} more times)", repeats);
+			string shape = line == null ? null : System.Text.RegularExpressions.Regex.Replace (line, "[0-9]+", "#");
+			if (shape != null && shape == lastShape && !plain) { repeats++; last = line; return; }
+			if (repeats > 0) Console.WriteLine ("  ({0} more like it, the last: {1})", repeats, last);
 			repeats = 0;
 			last = line;
+			lastShape = shape;
 			if (line != null) Console.WriteLine (line);
 		}
 	}
