@@ -8,11 +8,7 @@ namespace Tests
 {
 	public class MenuTests
 	{
-		/// <summary>The menu adds its billing listeners once per program run; each test is a fresh run.</summary>
-		static Play Menu (string scene = "mainScreen", Action before = null)
-		{
-			return new Play (scene, () => { AndroidInAppPurchaseManager.listersAdded = false; if (before != null) before (); });
-		}
+		static Play Menu (string scene = "mainScreen", Action before = null) { return new Play (scene, before); }
 
 		/// <summary>The store's answer to a paid purchase: only a test sends it.</summary>
 		static void Paid (string sku)

@@ -19,13 +19,14 @@ namespace Tests
 		public readonly GameHost Host;
 		readonly string prefs = Path.GetTempFileName ();
 
-		/// <summary>Starts at the given scene; settings may be saved before the scene loads.</summary>
+		/// <summary>Starts at the given scene as a fresh run of the program; settings may be saved before the scene loads.</summary>
 		public Play (string scene = GameHost.FirstScene, Action before = null)
 		{
 			File.Delete (prefs);
 			PlayerPrefs.FilePath = prefs;
 			UnityEngine.Random.InitState (7);
 			EngineLoop.Output = Output.Add;
+			AndroidInAppPurchaseManager.listersAdded = false;
 			if (before != null) before ();
 			Host = new GameHost (scene);
 		}

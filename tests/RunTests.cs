@@ -181,6 +181,23 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TheAlertSellsCrownsUnpaidAndAPaidPurchaseRevives ()
+		{
+			using (var play = Run ()) {
+				Ahead (w => w.jumpHurdle, 3f);
+				play.Do ("wait 2.5", "click Revive", "click TOKEN_500");
+				Assert.Contains (play.Output, l => l.StartsWith ("[popup] Purchase Failed"));
+				Assert.Equal (0, gameDb.getTotalGems ());
+				AndroidInAppPurchaseManager.instance.dispatch (AndroidInAppPurchaseManager.ON_PRODUCT_PURCHASED,
+					new BillingResult (BillingResult.OK, "Purchase successful.", new GooglePurchaseTemplate { SKU = "tokens_500" }));
+				play.Do ("wait 2");
+				Assert.Equal (490, gameDb.getTotalGems ());
+				Assert.False (Shown ("Alert"));
+				Assert.Equal (1, Ga.life);
+			}
+		}
+
+		[Fact]
 		public void PauseAndEscapeStopAndResumeTheRunWithTheStickee ()
 		{
 			using (var play = Run (() => gameDb.setMode ("mission"))) {

@@ -4,7 +4,8 @@
  * then the camera and the player (MyGamePlayWorld.cs). Objects start in the order made here:
  * GameControl before Controller, Controller before Tutorial, as their Start methods need.
  * Wired as the editor would: Pause also shows the pause screen and Resume hides it, Revive hides
- * the offer, and the alert's OK (too few crowns) closes it and shows the results.
+ * the offer, and the alert's OK (too few crowns) closes it and shows the results. The alert also
+ * sells crowns through MenuControl in its game-screen form, which revives on a paid purchase.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -71,6 +72,11 @@ namespace Host
 			Kit.Label ("AlertText", gc.Alert, "NOT ENOUGH CROWNS");
 			Button alertOk = Kit.Button ("AlertOk", gc.Alert, "OK");
 			alertOk.onClick.AddListener (() => { gc.Alert.SetActive (false); gc.ReviveScreen.SetActive (false); gc.EnableGameOver (); });
+			MenuControl store = gc.Alert.AddComponent<MenuControl> ();
+			store.gameScreen = true;
+			store.TOKEN_500 = Kit.Button ("TOKEN_500", gc.Alert, "500 CROWNS");
+			store.TOKEN_1000 = Kit.Button ("TOKEN_1000", gc.Alert, "1000 CROWNS");
+			store.ExitScreen = Kit.Ui ("ExitScreen", gc.Alert, false);
 
 			gc.GameoverScreen = Kit.Ui ("GameoverScreen", canvas, false);
 			gc.GameOverText = Kit.Label ("GameOverText", gc.GameoverScreen);
