@@ -285,6 +285,7 @@ namespace UnityEngine
 			this.className = className;
 			EngineLoop.Output ("[java] new " + className + "(" + Join (args) + ")");
 		}
+		AndroidJavaObject (string className, bool returned) { this.className = className; }
 		internal static string Join (object[] args) { return string.Join (", ", (args ?? new object[0]).Select (a => a is AndroidJavaObject j ? j.className : Convert.ToString (a))); }
 		public void Call (string method, params object[] args) { EngineLoop.Output ("[java] " + className + "." + method + "(" + Join (args) + ")"); }
 		public T Call<T> (string method, params object[] args) { Call (method, args); return Result<T> (method); }
@@ -295,7 +296,7 @@ namespace UnityEngine
 		public void SetStatic<T> (string field, T value) { EngineLoop.Output ("[java] " + className + "." + field + " = " + value); }
 		T Result<T> (string name)
 		{
-			if (typeof (AndroidJavaObject).IsAssignableFrom (typeof (T))) return (T)(object)new AndroidJavaObject (className + "." + name);
+			if (typeof (AndroidJavaObject).IsAssignableFrom (typeof (T))) return (T)(object)new AndroidJavaObject (className + "." + name, true);
 			return default (T);
 		}
 		public void Dispose () { }
