@@ -13,7 +13,6 @@ namespace UnityEngine
 {
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 	public enum Space { World, Self }
-	public enum HideFlags { None }
 
 	public class Object
 	{
@@ -23,7 +22,6 @@ namespace UnityEngine
 		public string name { get { return GetName (); } set { SetName (value); } }
 		internal virtual string GetName () { return objName; }
 		internal virtual void SetName (string value) { objName = value; }
-		public HideFlags hideFlags;
 		public int GetInstanceID () { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode (this); }
 		public override string ToString () { return name; }
 
@@ -48,7 +46,6 @@ namespace UnityEngine
 
 		public static void Destroy (Object obj) { Destroy (obj, 0f); }
 		public static void Destroy (Object obj, float t) { if (obj) EngineLoop.ScheduleDestroy (obj, t); }
-		public static void DestroyImmediate (Object obj) { if (obj) EngineLoop.DestroyNow (obj); }
 		public static void DontDestroyOnLoad (Object obj)
 		{
 			GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
@@ -92,17 +89,12 @@ namespace UnityEngine
 		public bool activeSelf { get { return self; } }
 		public bool activeInHierarchy { get { return self && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 		public bool active { get { return activeInHierarchy; } set { SetActive (value); } }
-		public bool isStatic;
 		public void SetActive (bool value)
 		{
 			if (value == self) return;
 			bool was = activeInHierarchy;
 			self = value;
 			if (was != activeInHierarchy) EngineLoop.ActiveChanged (this, !was);
-		}
-		public void SetActiveRecursively (bool value)
-		{
-			foreach (Transform t in transform.Walk ().ToList ()) t.gameObject.SetActive (value);
 		}
 		public bool CompareTag (string t) { return tag == t; }
 
@@ -175,7 +167,6 @@ namespace UnityEngine
 			return null;
 		}
 		public static GameObject FindGameObjectWithTag (string tag) { return FindGameObjectsWithTag (tag).FirstOrDefault (); }
-		public static GameObject FindWithTag (string tag) { return FindGameObjectWithTag (tag); }
 		public static GameObject[] FindGameObjectsWithTag (string tag)
 		{
 			return EngineLoop.Objects ().Where (g => g.activeInHierarchy && g.tag == tag).ToArray ();
@@ -218,7 +209,6 @@ namespace UnityEngine
 				if (gameObject != null && gameObject.activeInHierarchy && this is MonoBehaviour mb) EngineLoop.EnabledChanged (mb, value);
 			}
 		}
-		public bool isActiveAndEnabled { get { return isEnabled && gameObject.activeInHierarchy; } }
 	}
 
 	public class YieldInstruction { }
@@ -245,7 +235,6 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool awoken, started;
-		public bool useGUILayout = true;
 
 		public static void print (object message) { Debug.Log (message); }
 
@@ -256,14 +245,12 @@ namespace UnityEngine
 			object r = Messages.Invoke (this, method, value, out bool found);
 			return r is IEnumerator e ? EngineLoop.StartCoroutine (this, e, method) : null;
 		}
-		public Coroutine StartCoroutine_Auto (IEnumerator routine) { return StartCoroutine (routine); }
 		public void StopCoroutine (string method) { EngineLoop.StopCoroutines (this, c => c.method == method); }
 		public void StopCoroutine (IEnumerator routine) { EngineLoop.StopCoroutines (this, c => c.routine == routine); }
 		public void StopCoroutine (Coroutine routine) { EngineLoop.StopCoroutines (this, c => c == routine); }
 		public void StopAllCoroutines () { EngineLoop.StopCoroutines (this, c => true); }
 
-		public void Invoke (string method, float time) { EngineLoop.AddInvoke (this, method, time, -1f); }
-		public void InvokeRepeating (string method, float time, float repeatRate) { EngineLoop.AddInvoke (this, method, time, repeatRate); }
+		public void Invoke (string method, float time) { EngineLoop.AddInvoke (this, method, time); }
 		public void CancelInvoke () { EngineLoop.CancelInvoke (this, null); }
 		public void CancelInvoke (string method) { EngineLoop.CancelInvoke (this, method); }
 		public bool IsInvoking (string method) { return EngineLoop.IsInvoking (this, method); }
@@ -291,10 +278,6 @@ namespace UnityEngine
 			if (was != gameObject.activeInHierarchy) EngineLoop.ActiveChanged (gameObject, !was);
 		}
 		public Transform root { get { return parentT == null ? this : parentT.root; } }
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild (int i) { return children[i]; }
-		public void DetachChildren () { foreach (Transform c in children.ToList ()) c.parent = null; }
-		public bool IsChildOf (Transform p) { for (Transform t = this; t != null; t = t.parentT) if (t == p) return true; return false; }
 		public IEnumerator GetEnumerator () { return children.ToList ().GetEnumerator (); }
 		internal IEnumerable<Transform> Walk ()
 		{
@@ -336,8 +319,6 @@ namespace UnityEngine
 			Vector3 s = lossyScale, d = Quaternion.Inverse (rotation) * (p - position);
 			return new Vector3 (s.x == 0 ? 0 : d.x / s.x, s.y == 0 ? 0 : d.y / s.y, s.z == 0 ? 0 : d.z / s.z);
 		}
-		public Vector3 TransformDirection (Vector3 d) { return rotation * d; }
-		public Vector3 InverseTransformDirection (Vector3 d) { return Quaternion.Inverse (rotation) * d; }
 
 		public void Translate (Vector3 d) { Translate (d, Space.Self); }
 		public void Translate (float x, float y, float z) { Translate (new Vector3 (x, y, z), Space.Self); }
@@ -360,28 +341,19 @@ namespace UnityEngine
 			if (s == Space.Self) localRotation = localRotation * q;
 			else rotation = q * rotation;
 		}
-		public void RotateAround (Vector3 point, Vector3 axis, float angle)
-		{
-			Quaternion q = Quaternion.AngleAxis (angle, axis);
-			position = point + q * (position - point);
-			rotation = q * rotation;
-		}
 		public void LookAt (Transform target) { if (target) LookAt (target.position); }
 		public void LookAt (Vector3 target)
 		{
 			Vector3 d = target - position;
 			if (d.sqrMagnitude > 0f) rotation = Quaternion.LookRotation (d);
 		}
-		public void SetAsLastSibling () { if (parentT != null) { parentT.children.Remove (this); parentT.children.Add (this); } }
-		public void SetAsFirstSibling () { if (parentT != null) { parentT.children.Remove (this); parentT.children.Insert (0, this); } }
-		public int GetSiblingIndex () { return parentT == null ? 0 : parentT.children.IndexOf (this); }
 	}
 
 	/// <summary>A UI transform: anchoredPosition is the local x and y; rect comes from sizeDelta.</summary>
 	public class RectTransform : Transform
 	{
 		public Vector2 sizeDelta = new Vector2 (100f, 100f);
-		public Vector2 anchorMin, anchorMax, pivot = new Vector2 (0.5f, 0.5f);
+		public Vector2 pivot = new Vector2 (0.5f, 0.5f);
 		public Vector2 anchoredPosition
 		{
 			get { return new Vector2 (localPosition.x, localPosition.y); }

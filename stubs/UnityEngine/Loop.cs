@@ -28,7 +28,7 @@ namespace UnityEngine
 		static bool building;
 		static readonly List<GameObject> objects = new List<GameObject> ();
 		static readonly List<Coroutine> coroutines = new List<Coroutine> ();
-		static readonly List<(MonoBehaviour mb, string method, float at, float repeat)> invokes = new List<(MonoBehaviour, string, float, float)> ();
+		static readonly List<(MonoBehaviour mb, string method, float at)> invokes = new List<(MonoBehaviour, string, float)> ();
 		static readonly List<(Object obj, float at)> destroys = new List<(Object, float)> ();
 		static readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)> ();
 		static string pendingScene;
@@ -179,7 +179,7 @@ namespace UnityEngine
 			foreach (Coroutine c in coroutines.Where (k => k.owner == mb && which (k)).ToList ()) { c.done = true; coroutines.Remove (c); }
 		}
 
-		internal static void AddInvoke (MonoBehaviour mb, string method, float time, float repeat) { invokes.Add ((mb, method, Time.time + time, repeat)); }
+		internal static void AddInvoke (MonoBehaviour mb, string method, float time) { invokes.Add ((mb, method, Time.time + time)); }
 		internal static void CancelInvoke (MonoBehaviour mb, string method) { invokes.RemoveAll (v => v.mb == (object)mb && (method == null || v.method == method)); }
 		internal static bool IsInvoking (MonoBehaviour mb, string method) { return invokes.Any (v => v.mb == (object)mb && v.method == method); }
 
@@ -247,7 +247,6 @@ namespace UnityEngine
 			foreach (var v in invokes.Where (v => Time.time >= v.at).ToList ()) {
 				invokes.Remove (v);
 				if (!v.mb) continue;
-				if (v.repeat >= 0f) invokes.Add ((v.mb, v.method, v.at + Math.Max (v.repeat, Step), v.repeat));
 				Guard (() => Messages.Call (v.mb, v.method, null));
 			}
 			foreach (GameObject go in Objects ()) if (go.activeInHierarchy) foreach (Animator a in go.GetComponents<Animator> ()) a.Advance (Time.deltaTime);

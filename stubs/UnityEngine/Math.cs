@@ -54,7 +54,6 @@ namespace UnityEngine
 		public float magnitude { get { return (float)Math.Sqrt (x * x + y * y + z * z); } }
 		public float sqrMagnitude { get { return x * x + y * y + z * z; } }
 		public Vector3 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
-		public void Normalize () { this = normalized; }
 		public void Set (float nx, float ny, float nz) { x = nx; y = ny; z = nz; }
 		public static Vector3 operator + (Vector3 a, Vector3 b) { return new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator - (Vector3 a, Vector3 b) { return new Vector3 (a.x - b.x, a.y - b.y, a.z - b.z); }
@@ -170,11 +169,6 @@ namespace UnityEngine
 			return new Quaternion (a.x * wa + b.x * wb, a.y * wa + b.y * wb, a.z * wa + b.z * wb, a.w * wa + b.w * wb);
 		}
 		public static Quaternion Lerp (Quaternion a, Quaternion b, float t) { return Slerp (a, b, t); }
-		public static Quaternion RotateTowards (Quaternion a, Quaternion b, float maxDegrees)
-		{
-			float angle = Angle (a, b);
-			return angle == 0f ? b : Slerp (a, b, Math.Min (1f, maxDegrees / angle));
-		}
 		public static float Angle (Quaternion a, Quaternion b) { return (float)(Math.Acos (Math.Min (Math.Abs (Dot (a, b)), 1f)) * 2f * Mathf.Rad2Deg); }
 		static Quaternion Normal (Quaternion q)
 		{
@@ -191,12 +185,9 @@ namespace UnityEngine
 		public Color (float r, float g, float b) : this (r, g, b, 1f) { }
 		public static Color white { get { return new Color (1, 1, 1); } }
 		public static Color black { get { return new Color (0, 0, 0); } }
-		public static Color red { get { return new Color (1, 0, 0); } }
 		public static Color green { get { return new Color (0, 1, 0); } }
 		public static Color blue { get { return new Color (0, 0, 1); } }
 		public static Color yellow { get { return new Color (1, 0.92f, 0.016f); } }
-		public static Color gray { get { return new Color (0.5f, 0.5f, 0.5f); } }
-		public static Color grey { get { return gray; } }
 		public static Color clear { get { return new Color (0, 0, 0, 0); } }
 		public static Color Lerp (Color x, Color y, float t)
 		{
@@ -214,8 +205,6 @@ namespace UnityEngine
 	{
 		public float x, y, width, height;
 		public Rect (float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-		public float xMin { get { return x; } }
-		public float yMin { get { return y; } }
 		public float xMax { get { return x + width; } }
 		public float yMax { get { return y + height; } }
 		public Vector2 center { get { return new Vector2 (x + width / 2, y + height / 2); } }
@@ -242,7 +231,6 @@ namespace UnityEngine
 		public const float PI = (float)Math.PI;
 		public const float Deg2Rad = PI / 180f;
 		public const float Rad2Deg = 180f / PI;
-		public const float Infinity = float.PositiveInfinity;
 		public const float Epsilon = float.Epsilon;
 		public static float Abs (float f) { return Math.Abs (f); }
 		public static int Abs (int f) { return Math.Abs (f); }
@@ -261,11 +249,7 @@ namespace UnityEngine
 		public static float Max (float a, float b) { return a > b ? a : b; }
 		public static int Max (int a, int b) { return a > b ? a : b; }
 		public static float Floor (float f) { return (float)Math.Floor (f); }
-		public static float Ceil (float f) { return (float)Math.Ceiling (f); }
 		public static float Round (float f) { return (float)Math.Round (f, MidpointRounding.ToEven); }
-		public static int FloorToInt (float f) { return (int)Math.Floor (f); }
-		public static int CeilToInt (float f) { return (int)Math.Ceiling (f); }
-		public static int RoundToInt (float f) { return (int)Math.Round (f, MidpointRounding.ToEven); }
 		public static float Clamp (float v, float min, float max) { return v < min ? min : v > max ? max : v; }
 		public static int Clamp (int v, int min, int max) { return v < min ? min : v > max ? max : v; }
 		public static float Clamp01 (float v) { return Clamp (v, 0f, 1f); }
@@ -273,7 +257,6 @@ namespace UnityEngine
 		public static float MoveTowards (float a, float b, float maxDelta) { return Math.Abs (b - a) <= maxDelta ? b : a + Math.Sign (b - a) * maxDelta; }
 		public static float Repeat (float t, float length) { return Clamp (t - Floor (t / length) * length, 0f, length); }
 		public static float PingPong (float t, float length) { t = Repeat (t, length * 2f); return length - Math.Abs (t - length); }
-		public static bool Approximately (float a, float b) { return Math.Abs (b - a) < Math.Max (1e-6f * Math.Max (Math.Abs (a), Math.Abs (b)), 1e-6f); }
 	}
 
 	public static class Random

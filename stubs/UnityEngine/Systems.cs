@@ -18,9 +18,6 @@ namespace UnityEngine
 		public static float deltaTime { get; private set; }
 		public static float smoothDeltaTime { get { return deltaTime; } }
 		public static float unscaledDeltaTime { get; private set; }
-		public static float fixedDeltaTime { get { return EngineLoop.Step; } set { } }
-		public static float realtimeSinceStartup { get { return unscaledTime; } }
-		public static float timeSinceLevelLoad { get { return time; } }
 		public static int frameCount { get; private set; }
 		public static float timeScale { get { return scale; } set { scale = Math.Max (0f, value); } }
 		internal static void Advance (float step)
@@ -49,8 +46,6 @@ namespace UnityEngine
 		static readonly bool[] mouse = new bool[3], mouseDown = new bool[3], mouseUp = new bool[3];
 		static Vector3 lastMouse;
 		public static Vector3 mousePosition { get; private set; }
-		public static bool multiTouchEnabled;
-		public static int touchCount { get { return 0; } }
 
 		public static void PressKey (KeyCode k) { held.Add (k); down.Add (k); }
 		public static void ReleaseKey (KeyCode k) { if (held.Remove (k)) up.Add (k); }
@@ -84,8 +79,6 @@ namespace UnityEngine
 		public static bool GetKey (string k) { return GetKey (ToKeyCode (k)); }
 		public static bool GetKeyDown (string k) { return GetKeyDown (ToKeyCode (k)); }
 		public static bool GetKeyUp (string k) { return GetKeyUp (ToKeyCode (k)); }
-		public static bool GetButtonDown (string b) { return b == "Jump" ? GetKeyDown (KeyCode.Space) : b == "Fire1" && GetMouseButtonDown (0); }
-		public static bool anyKey { get { return held.Count > 0 || mouse.Any (m => m); } }
 		public static bool anyKeyDown { get { return down.Count > 0 || mouseDown.Any (m => m); } }
 		public static bool GetMouseButton (int b) { return mouse[b]; }
 		public static bool GetMouseButtonDown (int b) { return mouseDown[b]; }
@@ -100,21 +93,12 @@ namespace UnityEngine
 			}
 			return 0f;
 		}
-		public static float GetAxisRaw (string axis) { return GetAxis (axis); }
 	}
-
-	public enum RuntimePlatform { Android, IPhonePlayer, WindowsPlayer, LinuxPlayer, WindowsEditor, OSXEditor, WP8Player }
 
 	public static class Application
 	{
 		public static int targetFrameRate = -1;
 		public static int loadedLevel { get; internal set; }
-		public static string loadedLevelName { get { return EngineLoop.CurrentScene; } }
-		public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
-		public static bool isEditor { get { return false; } }
-		public static bool isMobilePlatform { get { return false; } }
-		public static bool runInBackground;
-		public static string persistentDataPath { get { return Path.GetTempPath (); } }
 		public static void LoadLevel (string name) { EngineLoop.RequestLoad (name); }
 		public static void LoadLevel (int index)
 		{
@@ -129,11 +113,8 @@ namespace UnityEngine
 	{
 		public static int width = 1280;
 		public static int height = 720;
-		public static int sleepTimeout;
-		public static bool fullScreen = true;
 	}
 
-	public static class SleepTimeout { public const int NeverSleep = -1; }
 
 	/// <summary>Settings kept in a file (GAME_PREFS, else prefs.txt in the user's folder), so progress survives a restart.</summary>
 	public static class PlayerPrefs
@@ -174,9 +155,6 @@ namespace UnityEngine
 		public static float GetFloat (string key, float d) { return Values.TryGetValue (key, out string v) && v[0] == 'f' ? float.Parse (v.Substring (1), System.Globalization.CultureInfo.InvariantCulture) : d; }
 		public static string GetString (string key) { return GetString (key, ""); }
 		public static string GetString (string key, string d) { return Values.TryGetValue (key, out string v) && v[0] == 's' ? v.Substring (1) : d; }
-		public static bool HasKey (string key) { return Values.ContainsKey (key); }
-		public static void DeleteKey (string key) { dirty |= Values.Remove (key); }
-		public static void DeleteAll () { Values.Clear (); dirty = true; }
 		public static void Save ()
 		{
 			if (!dirty) return;
@@ -189,9 +167,7 @@ namespace UnityEngine
 	{
 		public static void Log (object message) { EngineLoop.Output (message == null ? "Null" : message.ToString ()); }
 		public static void Log (object message, Object context) { Log (message); }
-		public static void LogWarning (object message) { Log (message); }
 		public static void LogError (object message) { Log ("[error] " + message); }
-		public static void LogException (Exception e) { Log ("[error] " + e); }
 	}
 
 	[Flags]
@@ -202,20 +178,13 @@ namespace UnityEngine
 		public static Vector3 gravity = new Vector3 (0f, -9.81f, 0f);
 	}
 
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
-	public enum RigidbodyConstraints { None = 0, FreezeRotation = 112, FreezeAll = 126 }
 
 	/// <summary>Rigidbody fields only: nothing integrates them; a Rigidbody makes its object's colliders report overlaps.</summary>
 	public class Rigidbody : Component
 	{
-		public Vector3 velocity, angularVelocity;
-		public bool isKinematic, useGravity = true, freezeRotation, detectCollisions = true;
-		public float mass = 1f, drag, angularDrag;
-		public RigidbodyConstraints constraints;
+		public Vector3 velocity;
+		public bool isKinematic, useGravity = true, freezeRotation;
 		public void AddForce (Vector3 f) { }
-		public void AddForce (Vector3 f, ForceMode m) { }
-		public void Sleep () { }
-		public void WakeUp () { }
 	}
 
 	/// <summary>A collider is the axis-aligned box of its shape at its object's position.</summary>
@@ -223,7 +192,6 @@ namespace UnityEngine
 	{
 		public bool enabled = true, isTrigger;
 		public virtual Bounds bounds { get { return new Bounds (transform.position, transform.lossyScale); } }
-		public Rigidbody attachedRigidbody { get { return GetComponent<Rigidbody> (); } }
 	}
 
 	public class BoxCollider : Collider
@@ -233,27 +201,11 @@ namespace UnityEngine
 		internal static Vector3 Abs (Vector3 v) { return new Vector3 (Math.Abs (v.x), Math.Abs (v.y), Math.Abs (v.z)); }
 	}
 
-	public class SphereCollider : Collider
-	{
-		public Vector3 center;
-		public float radius = 0.5f;
-		public override Bounds bounds { get { float d = radius * 2f * Math.Abs (transform.lossyScale.x); return new Bounds (transform.TransformPoint (center), new Vector3 (d, d, d)); } }
-	}
-
-	public class CapsuleCollider : Collider
-	{
-		public Vector3 center;
-		public float radius = 0.5f, height = 2f;
-		public override Bounds bounds { get { return new Bounds (transform.TransformPoint (center), BoxCollider.Abs (Vector3.Scale (new Vector3 (radius * 2f, height, radius * 2f), transform.lossyScale))); } }
-	}
-
-	public class MeshCollider : Collider { }
-
 	/// <summary>Moves its object; a ground at y = 0 stops it falling and makes it grounded.</summary>
 	public class CharacterController : Collider
 	{
 		public Vector3 center;
-		public float radius = 0.5f, height = 2f, slopeLimit = 45f, stepOffset = 0.3f;
+		public float radius = 0.5f, height = 2f;
 		public bool isGrounded { get; private set; }
 		public CollisionFlags collisionFlags { get; private set; }
 		public Vector3 velocity { get; private set; }
@@ -273,7 +225,6 @@ namespace UnityEngine
 			collisionFlags = flags;
 			return flags;
 		}
-		public bool SimpleMove (Vector3 speed) { Move ((speed + Physics.gravity) * Time.deltaTime); return isGrounded; }
 	}
 
 	/// <summary>No Java runs here: each call is printed, so what the game puts into a call shows.</summary>
@@ -293,7 +244,6 @@ namespace UnityEngine
 		public T CallStatic<T> (string method, params object[] args) { CallStatic (method, args); return Result<T> (method); }
 		public T GetStatic<T> (string field) { EngineLoop.Output ("[java] " + className + "." + field); return Result<T> (field); }
 		public T Get<T> (string field) { return GetStatic<T> (field); }
-		public void SetStatic<T> (string field, T value) { EngineLoop.Output ("[java] " + className + "." + field + " = " + value); }
 		T Result<T> (string name)
 		{
 			if (typeof (AndroidJavaObject).IsAssignableFrom (typeof (T))) return (T)(object)new AndroidJavaObject (className + "." + name, true);

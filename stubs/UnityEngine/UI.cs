@@ -15,9 +15,7 @@ namespace UnityEngine.Events
 	{
 		readonly List<UnityAction> listeners = new List<UnityAction> ();
 		public void AddListener (UnityAction a) { listeners.Add (a); }
-		public void RemoveListener (UnityAction a) { listeners.Remove (a); }
 		public void RemoveAllListeners () { listeners.Clear (); }
-		public int ListenerCount { get { return listeners.Count; } }
 		public void Invoke () { foreach (UnityAction a in listeners.ToArray ()) a (); }
 	}
 
@@ -46,39 +44,27 @@ namespace UnityEngine.UI
 		public RectTransform rectTransform { get { return transform as RectTransform; } }
 	}
 
-	public class MaskableGraphic : Graphic { }
-
-	public class Font : Object { }
-
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-
-	public class Text : MaskableGraphic
+	public class Text : Graphic
 	{
 		public string text = "";
-		public int fontSize = 14;
-		public Font font;
-		public TextAnchor alignment;
 	}
 
-	public class Image : MaskableGraphic
+	public class Image : Graphic
 	{
 		public enum Type { Simple, Sliced, Tiled, Filled }
-		public Sprite sprite, overrideSprite;
+		public Sprite sprite;
 		public float fillAmount = 1f;
 		public Type type;
-		public bool preserveAspect;
 	}
 
-	public class RawImage : MaskableGraphic
+	public class RawImage : Graphic
 	{
 		public Texture texture;
-		public Rect uvRect = new Rect (0, 0, 1, 1);
 	}
 
 	public class Selectable : MonoBehaviour
 	{
 		public bool interactable = true;
-		public Graphic targetGraphic;
 		public Image image { get { return GetComponent<Image> (); } }
 	}
 
@@ -92,7 +78,6 @@ namespace UnityEngine.UI
 	{
 		public class ToggleEvent : UnityEvent<bool> { }
 		public ToggleEvent onValueChanged = new ToggleEvent ();
-		public Graphic graphic;
 		bool on = true;
 		public bool isOn
 		{
@@ -114,23 +99,13 @@ namespace UnityEngine.UI
 		}
 	}
 
-	public class ScrollRect : MonoBehaviour
-	{
-		public RectTransform content;
-		public Vector2 normalizedPosition;
-	}
-
 	public class Canvas : Behaviour
 	{
-		public int sortingOrder;
 		public float scaleFactor = 1f;
 	}
 
 	public class CanvasScaler : MonoBehaviour
 	{
-		public enum ScaleMode { ConstantPixelSize, ScaleWithScreenSize, ConstantPhysicalSize }
-		public ScaleMode uiScaleMode;
-		public Vector2 referenceResolution = new Vector2 (800, 600);
 		public float matchWidthOrHeight, scaleFactor = 1f;
 	}
 }
