@@ -85,7 +85,7 @@ namespace UnityEngine
 		public float length = 1f;
 	}
 
-	/// <summary>Records what plays: isPlaying and the count of Play calls.</summary>
+	/// <summary>Records what plays (isPlaying and the count of Play calls) and prints each sound as it starts: "[sound] NAME".</summary>
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
@@ -94,13 +94,13 @@ namespace UnityEngine
 		public bool isPlaying { get; private set; }
 		public int PlayCount { get; private set; }
 		public static int ClipsPlayedAtPoint { get; private set; }
-		public void Play () { isPlaying = true; PlayCount++; }
+		public void Play () { isPlaying = true; PlayCount++; EngineLoop.Output ("[sound] " + (clip != null ? clip.name : name)); }
 		public void Play (ulong delay) { Play (); }
 		public void PlayOneShot (AudioClip c) { PlayCount++; }
 		public void PlayOneShot (AudioClip c, float volume) { PlayCount++; }
 		public void Stop () { isPlaying = false; }
 		public void Pause () { isPlaying = false; }
-		public static void PlayClipAtPoint (AudioClip c, Vector3 p) { ClipsPlayedAtPoint++; }
+		public static void PlayClipAtPoint (AudioClip c, Vector3 p) { ClipsPlayedAtPoint++; EngineLoop.Output ("[sound] " + c.name); }
 		public static void PlayClipAtPoint (AudioClip c, Vector3 p, float volume) { ClipsPlayedAtPoint++; }
 	}
 
