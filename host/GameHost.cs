@@ -65,11 +65,11 @@ namespace Host
 			case "key": Key (rest); return true;
 			case "swipe": Swipe (rest); return true;
 			case "send": Send (w[1], w[2], w.Length > 3 ? string.Join (" ", w.Skip (3)) : null); return true;
-			case "look": Look (); return true;
+			case "look": if (w.Length > 1) Look (rest); else Look (); return true;
 			case "scene": Load (rest); return true;
 			case "quit": EngineLoop.Output ("[quit]"); return true;
 			}
-			EngineLoop.Output ("unknown command: " + line + " (wait S, click NAME, key KEY, swipe left|right|up|down, send NAME METHOD [ARG], look, scene NAME, quit)");
+			EngineLoop.Output ("unknown command: " + line + " (wait S, click NAME, key KEY, swipe left|right|up|down, send NAME METHOD [ARG], look [NAME], scene NAME, quit)");
 			return false;
 		}
 
@@ -148,6 +148,20 @@ namespace Host
 		{
 			EngineLoop.Output ("== " + EngineLoop.CurrentScene + " ==");
 			Describe (EngineLoop.Objects ().Where (g => g.transform.parent == null).Select (g => g.transform), 1);
+		}
+
+		/// <summary>One object in numbers: its position, rotation (euler angles) and scale, and its renderer's textures with their offsets.</summary>
+		public void Look (string name)
+		{
+			GameObject go = Find (name);
+			if (go == null) { EngineLoop.Output ("no active object " + name); return; }
+			Transform t = go.transform;
+			string line = name + ": position " + t.position + " rotation " + t.eulerAngles + " scale " + t.localScale;
+			Renderer r = go.GetComponent<Renderer> ();
+			if (r != null)
+				foreach (Material m in r.materials.Length > 0 ? r.materials : new[] { r.sharedMaterial })
+					line += " texture " + (m.mainTexture != null ? m.mainTexture.name : "none") + " offset " + m.mainTextureOffset;
+			EngineLoop.Output (line);
 		}
 
 		/// <summary>Copies made at run time are counted by name rather than listed one by one.</summary>

@@ -17,7 +17,7 @@ namespace Host
 			while (!host.Quit && (line = Console.ReadLine ()) != null) {
 				Print ("> " + line);
 				if (line.Trim () == "quit") break;
-				plain = line.Trim () == "look";
+				plain = line.Trim ().StartsWith ("look");
 				host.Execute (line);
 				plain = false;
 			}

@@ -35,6 +35,15 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ButtonManagersExitButtonQuits ()
+		{
+			using (var play = Menu ()) {
+				play.Do ("click ExitButton");
+				Assert.True (play.Host.Quit);
+			}
+		}
+
+		[Fact]
 		public void PlayButtonsSaveTheModeAndLoadTheirScene ()
 		{
 			using (var play = Menu ()) {

@@ -73,7 +73,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void MissionsPastTheFinalLevelAreLockedAndFinishedOnesTickedOnTheirPanel ()
+		public void MissionsPastTheFinalLevelAreLockedFinishedOnesTickedAndAnOpenBannerHidesTheOthersUntilClosed ()
 		{
 			using (var play = new Play ("missionScreen", () => {
 				gameDb.setFinalLevel (12);
@@ -83,13 +83,16 @@ namespace Tests
 			})) {
 				Assert.Equal (0f, Play.Find ("Missions11-20").GetComponent<RectTransform> ().anchoredPosition.x);
 				Assert.Equal (-1000f, Play.Find ("Missions1-10").GetComponent<RectTransform> ().anchoredPosition.x);
-				play.Do ("click Mission2", "click Mission12");
-				Assert.True (Shown ("Mission2/banner1/tick"));
-				Assert.False (Shown ("Mission2/banner1/Button"));
-				Assert.False (Shown ("Mission12/banner1/tick"));
-				Assert.True (Shown ("Mission12/banner1/Button"));
 				Assert.True (Shown ("Mission13/lock"));
 				Assert.False (Play.Get<Button> ("Mission13").interactable);
+				play.Do ("click Mission2", "swipe left", "wait 1");
+				Assert.True (Shown ("Mission2/banner1/tick"));
+				Assert.False (Shown ("Mission2/banner1/Button"));
+				Assert.False (Shown ("Mission12"));
+				Assert.Equal (0f, Play.Find ("Missions11-20").GetComponent<RectTransform> ().anchoredPosition.x);
+				play.Do ("click Close", "click Mission12");
+				Assert.False (Shown ("Mission12/banner1/tick"));
+				Assert.True (Shown ("Mission12/banner1/Button"));
 			}
 		}
 

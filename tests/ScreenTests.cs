@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using GooglePlayGames;
 using UnityEngine;
@@ -54,6 +55,20 @@ namespace Tests
 				Assert.InRange (signIn, 0, report - 1);
 				Assert.Contains (play.Output, l => l.Contains ("leaderboard YOUR_LEADERBOARD_ID shown: 1.") && l.EndsWith (" 1234"));
 				Assert.NotNull (Play.Get<Image> ("picture").sprite);
+			}
+		}
+
+		[Fact]
+		public void MenuAndResultsLeaderboardButtonsLoadTheLeaderboardTheResultsOneStoringThePlayTime ()
+		{
+			using (var play = new Play ("mainScreen")) {
+				play.Do ("wait 0.1", "click Leaderboard");
+				Assert.Equal ("[scene] LeaderBoard", play.Output.Last (l => l.StartsWith ("[scene]")));
+			}
+			using (var play = new Play ("MyGamePlay")) {
+				play.Do ("wait 23.5", "click Leaderboard");
+				Assert.InRange (int.Parse (PlayerPrefs.GetString ("StartSec")), 15, 23);
+				Assert.Equal ("[scene] LeaderBoard", play.Output.Last (l => l.StartsWith ("[scene]")));
 			}
 		}
 
@@ -118,7 +133,7 @@ namespace Tests
 		[Fact]
 		public void SquareScreensGetTheirScaleOrPlaceAndEffectsTurnScrollAndMove ()
 		{
-			using (var play = new Play ("AboutScreen", () => Screen.width = Screen.height = 720)) {
+			using (var play = new Play ("AboutScreen", () => Environment.SetEnvironmentVariable ("GAME_SCREEN", "720x720"))) {
 				try {
 					float z = Play.Find ("bg1").transform.position.z;
 					play.Do ("wait 1");
@@ -133,7 +148,7 @@ namespace Tests
 					Assert.InRange (Play.Find ("Road").GetComponent<Renderer> ().materials[0].mainTextureOffset.y, 0.9f, 1.2f);
 					Assert.NotEqual (0f, Play.Find ("Main Camera").transform.eulerAngles.y);
 				} finally {
-					Screen.width = 1280;
+					Environment.SetEnvironmentVariable ("GAME_SCREEN", null);
 				}
 			}
 		}

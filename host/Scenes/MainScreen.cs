@@ -1,6 +1,7 @@
 /*
- * The main menu (MenuControl with its labels, toggles, play, share, store and exit buttons, the
- * menu's music, ads, leaderboard button and small scripts) and the in-app screen (WP_InAppControl).
+ * The main menu (MenuControl with its labels, toggles, play, share, store, exit and leaderboard
+ * buttons, the menu's music, ads, the board's button, ButtonManager's exit button and small
+ * scripts) and the in-app screen (WP_InAppControl).
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -32,10 +33,11 @@ namespace Host
 			Kit.Add<clickUrl> ("MoreGames", canvas).url = "https://play.google.com/store/apps/developer?id=YOUR_DEVELOPER_ID";
 			Kit.Button ("AdFree", canvas, menu, "Adfree");
 			Kit.Button ("Quit", canvas, menu, "appExit");
-			Kit.Add<ButtonManager> ("ButtonManager");
+			Kit.Button ("ExitButton", canvas, Kit.Add<ButtonManager> ("ButtonManager"), "ExitPressed");
 
 			leaderBoardControll board = Kit.Add<leaderBoardControll> ("leaderBoardControll");
 			Kit.Button ("LB", canvas, board, "LbClick");
+			Kit.Button ("Leaderboard", canvas, menu, "LBFunc");
 			Kit.Image ("userImage", canvas).gameObject.AddComponent<loadImageUrl> ();
 			logButtonManager login = Kit.Add<logButtonManager> ("logButtonManager");
 			login.Buttons = new[] { Kit.Button ("Login", canvas).gameObject, Kit.Label ("NickName", canvas).gameObject };

@@ -1,8 +1,9 @@
 /*
  * The mission list: missionManager (with infoSlide on the same object) over 30 mission tiles, ten
  * to a panel. Each tile holds what missionManager finds in it: banner1 (tick, the play Button, the
- * mission's Text2 and its reward "Text2 (1)"), lock and txt. A tile's click opens its banner, as
- * the editor wired it; a locked tile is not interactable. load is the overlay shown on leaving.
+ * mission's Text2 and its reward "Text2 (1)", and a Close button), lock and txt. As the editor wired
+ * them, a tile's click opens its banner and hides the other tiles (disabled), Close hides the banner
+ * and shows them again (enabled); a locked tile is not interactable. load is the overlay shown on leaving.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -31,9 +32,11 @@ namespace Host
 					Kit.Button ("Button", banner, "Play");
 					Kit.Label ("Text2", banner);
 					Kit.Label ("Text2 (1)", banner);
+					Kit.Button ("Close", banner, missions, "enabled").onClick.AddListener (() => banner.SetActive (false));
 					Kit.Image ("lock", tile.gameObject);
 					Kit.Label ("txt", tile.gameObject);
 					tile.onClick.AddListener (() => banner.SetActive (true));
+					Kit.OnClick (tile, missions, "disabled", i);
 					missions.character[i] = tile;
 				}
 			}

@@ -35,7 +35,7 @@ namespace Host
 			World ();
 		}
 
-		/// <summary>GameControl's HUD and screens; home, level and retry reach its private handlers.</summary>
+		/// <summary>GameControl's HUD and screens; home, level, retry and leaderboard reach its private handlers.</summary>
 		static GameControl Hud (GameObject canvas)
 		{
 			GameControl gc = canvas.AddComponent<GameControl> ();
@@ -88,6 +88,7 @@ namespace Host
 			gc.home1 = Kit.Button ("home1", gc.GameoverScreen, gc, "HomeFunc").gameObject;
 			gc.level1 = Kit.Button ("level1", gc.GameoverScreen, gc, "LevelFunc").gameObject;
 			gc.home2 = Kit.Button ("home2", gc.GameoverScreen, gc, "HomeFunc", active: false).gameObject;
+			Kit.Button ("Leaderboard", gc.GameoverScreen, gc, "LeaderBoardFunc");
 			return gc;
 		}
 

@@ -109,10 +109,16 @@ namespace UnityEngine
 		public static void Quit () { EngineLoop.Output ("[quit]"); EngineLoop.QuitRequested = true; }
 	}
 
+	/// <summary>The screen's size: 1280x720, or the width x height that GAME_SCREEN names (e.g. 1024x1024).</summary>
 	public static class Screen
 	{
-		public static int width = 1280;
-		public static int height = 720;
+		public static int width { get { return Size (0, 1280); } }
+		public static int height { get { return Size (1, 720); } }
+		static int Size (int i, int otherwise)
+		{
+			string[] s = (Environment.GetEnvironmentVariable ("GAME_SCREEN") ?? "").Split ('x');
+			return s.Length == 2 && int.TryParse (s[i], out int n) ? n : otherwise;
+		}
 	}
 
 
