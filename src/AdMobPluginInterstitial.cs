@@ -2,8 +2,8 @@
  * Wraps a native Android interstitial ad object. CreateIntestitialAd builds it once from the
  * current Unity activity and starts a load. The plugin then calls back into onAdLoaded,
  * onAdFailedToLoad or onAdClosed, addressing this GameObject by name, and those callbacks set the
- * public flags that game code polls. showIntestitialAd and requestAd need a prior create call,
- * because ad stays null until then.
+ * public flags that game code polls. requestAd needs a prior create call, because ad stays null
+ * until then; showIntestitialAd does nothing before it.
  */
 using UnityEngine;
 
@@ -74,7 +74,8 @@ public class AdMobPluginInterstitial : MonoBehaviour {
 	public void showIntestitialAd() 
 	{ 
 		//Call show ad method from Andriod
-		ad.Call("show");
+		if (ad != null)
+			ad.Call("show");
 	}
 	
 	public void requestAd() 

@@ -57,9 +57,8 @@ public class GameControl : MonoBehaviour {
 	public int headstartCount;
 	public int megaheadstartCount;
 	/// <summary>
-	/// shieldCount, nutroPowerCount and SlowCount are refreshed by PowerUpActivation, while
-	/// autoTransCount changes only when AutoTransPower runs; ResumeFunc copies these values to the
-	/// HUD texts.
+	/// shieldCount, nutroPowerCount, SlowCount and autoTransCount are refreshed by
+	/// PowerUpActivation; ResumeFunc copies these values to the HUD texts.
 	/// </summary>
 	private int shieldCount;
 	private int nutroPowerCount;
@@ -428,9 +427,9 @@ public class GameControl : MonoBehaviour {
 		
 		}
 
-		// Escape toggles the pause. With the pause screen open, it closes the screen and unpauses
-		// directly, skipping the ad and boost refresh that ResumeFunc does. Otherwise it pauses,
-		// but never while the game-over screen is showing.
+		// Escape toggles the pause. With the pause screen open, it closes the screen, hides the
+		// banner and unpauses directly, skipping the ad request and boost refresh that ResumeFunc
+		// does. Otherwise it pauses, but never while the game-over screen is showing.
 		if(Input.GetKeyDown(KeyCode.Escape))
 		{
 			if(PauseScreen.gameObject.active)
@@ -439,6 +438,7 @@ public class GameControl : MonoBehaviour {
 				pauseButtonPressed = false;
 				GameAttribute.gameAttribute.Pause (false);
 				SoundManager.instance.Resume ();
+				hideStrikly ();
 			}
 			else if(!GameoverScreen.gameObject.active) 
 			{
@@ -474,7 +474,7 @@ public class GameControl : MonoBehaviour {
 		StartCoroutine ("ReviveFunc");
 	}
 	/// <summary>
-	/// Reloads the boost counts from gameDb; the auto-transform count is not included.
+	/// Reloads the boost counts from gameDb.
 	/// </summary>
 	void PowerUpActivation()
 	{
@@ -484,6 +484,7 @@ public class GameControl : MonoBehaviour {
 		shieldCount = gameDb.getshieldBoost();
 		nutroPowerCount  = gameDb.getNutropowerBoost();
 		SlowCount = gameDb.getSlowMotionBoost();
+		autoTransCount = gameDb.getAutoTransformBoost();
 		
 	}
 	/// <summary>

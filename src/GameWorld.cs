@@ -1,7 +1,8 @@
 /*
  * The world of a run: its hurdles and food. On each straight stretch that BgWorld lays, it lays the
  * next style of GameStyles, by the style ids that StyleIdSM12 picks two at a time for the level (the
- * empty style when GameAttribute.setNoHurdleStrip is set, which it then clears). Each character of
+ * empty style when GameAttribute.setNoHurdleStrip is set, which it then clears; while the tutorial
+ * is on, the tutorial's styles TUTORIAL1 to TUTORIAL4 in turn). Each character of
  * the style becomes a copy of the prefab for its HD id at its lane and row; a food group becomes a
  * line of five, drifting a lane for ZR and ZL and raised for the _UP groups. A strip is destroyed
  * once the player is far past it, and NullObjects destroys them all. GameStyles and StyleIdSM12
@@ -39,6 +40,7 @@ public class GameWorld : MonoBehaviour {
 	StyleIdSM12 styleIdSM12;
 	int[] styleIds;
 	int styleNext = 2;
+	int tutorialNext;
 	List<GameObject> strips = new List<GameObject>();
 	List<Vector3> stripEnds = new List<Vector3>();
 	List<Vector3> stripDirs = new List<Vector3>();
@@ -76,6 +78,9 @@ public class GameWorld : MonoBehaviour {
 			}
 			styleId = styleIds[styleNext];
 			styleNext++;
+			if(GameData.LoadTutorial().Equals("true")) {
+				styleId = GameStyles.TUTORIAL1 + tutorialNext++ % 4;
+			}
 		}
 		Quaternion turn = Quaternion.Euler(0.0f, yaw, 0.0f);
 		GameObject strip = new GameObject("strip");

@@ -15,12 +15,12 @@ public class stripMovement : MonoBehaviour {
 		if (bg [0].transform.position.z <= 0) {
 			bg [0].transform.Translate (Vector3.forward * Time.deltaTime * 3);
 		} else {
-			bg[0].transform.position = new Vector3(0, -1, bg[1].transform.position.z + 49);
+			bg[0].transform.position = new Vector3(0, -1, bg[1].transform.position.z - 49);
 		}
 		if (bg [1].transform.position.z <= 0) {
 			bg [1].transform.Translate (Vector3.forward * Time.deltaTime * 3);
 		} else {
-			bg[1].transform.position = new Vector3(0, -1, bg[0].transform.position.z + 49);
+			bg[1].transform.position = new Vector3(0, -1, bg[0].transform.position.z - 49);
 		}
 	}
 	

@@ -51,10 +51,13 @@ namespace Tests
 
 		public static T Get<T> (string name) { return GameHost.Find (name).GetComponent<T> (); }
 
+		/// <summary>A script's exception, logged by the frame loop, fails the test.</summary>
 		public void Dispose ()
 		{
 			EngineLoop.Output = Console.WriteLine;
 			File.Delete (prefs);
+			string error = Output.FirstOrDefault (l => l.StartsWith ("[error]"));
+			Xunit.Assert.True (error == null, error);
 		}
 	}
 }

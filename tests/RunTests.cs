@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -90,6 +91,28 @@ namespace Tests
 				Assert.True (Shown ("RhinoBlood(Clone)"));
 				play.Do ("wait 2");
 				Assert.False (Shown ("RhinoBlood(Clone)"));
+			}
+		}
+
+		[Fact]
+		public void AJumpingDeerCountsTheFireAndADashingRhinoTheBarrelTowardsTheirAchievements ()
+		{
+			using (var play = Run (() => { gameDb.setfireJumpCound (74); gameDb.setBarriesCound (99); })) {
+				play.Do ("click Deer");
+				Ahead (w => w.jumpHurdle, 6f);
+				play.Do ("swipe up", "wait 1");
+				Assert.Equal (75, gameDb.getfireJumpCound ());
+				Assert.Contains ("achieve 13", play.Output);
+				play.Do ("click Rhino");
+				Ahead (w => w.barrel, 6f);
+				play.Do ("swipe up", "wait 1");
+				Assert.Equal (100, gameDb.getBarriesCound ());
+				Assert.Contains ("achieve 14", play.Output);
+				play.Do ("click Deer");
+				Ahead (w => w.jumpHurdle, 3f);
+				play.Do ("wait 1");
+				Assert.Equal (0, Ga.life);
+				Assert.Equal (75, gameDb.getfireJumpCound ());
 			}
 		}
 
@@ -198,9 +221,9 @@ namespace Tests
 		}
 
 		[Fact]
-		public void PauseAndEscapeStopAndResumeTheRunWithTheStickee ()
+		public void PauseAndEscapeStopAndResumeTheRunWithTheStickeeAndResumeShowsTheBoosts ()
 		{
-			using (var play = Run (() => gameDb.setMode ("mission"))) {
+			using (var play = Run (() => { gameDb.setMode ("mission"); gameDb.setAutoTransformBoost (1); })) {
 				Assert.EndsWith ("M", Label ("Distance"));
 				Assert.DoesNotContain ("/", Label ("Distance"));
 				play.Do ("click Pause", "wait 1");
@@ -212,10 +235,12 @@ namespace Tests
 				play.Do ("click Resume", "wait 0.5");
 				Assert.False (Shown ("PauseScreen") || Ga.pause);
 				Assert.Contains ("[mobilecore] HideStickee", play.Output);
+				Assert.Equal ("1", Label ("AutoCount"));
 				play.Do ("key escape");
 				Assert.True (Shown ("PauseScreen") && Ga.pause);
 				play.Do ("key escape");
 				Assert.False (Shown ("PauseScreen") || Ga.pause);
+				Assert.Equal ("[mobilecore] HideStickee", play.Output.Last (l => l.Contains ("Stickee")));
 			}
 		}
 
@@ -250,40 +275,27 @@ namespace Tests
 		}
 
 		[Fact]
-		public void TheTutorialPausesWithAHintAndOkResumes ()
+		public void AFirstRunFromTheMenuPlaysTheTutorialHintByHintToTheBarrelsAndTheNextRunHasNoHint ()
 		{
-			using (var play = Run (() => GameData.SaveTutorial ("true"))) {
-				play.Do ("wait 6");
-				Assert.True (Ga.pause);
-				Assert.Equal ("TRANSFORM TO DEER AND SWIPE UP TO JUMP", Label ("helpOkText"));
-				Assert.True (Shown ("DeerClick") && Shown ("SwipeUp") && !Shown ("RhinoClick"));
-				play.Do ("click Deer", "click helpOkBut", "swipe up");
-				Assert.False (Ga.pause || Shown ("helpOkBut"));
-				play.Do ("wait 1");
-				Assert.Equal (1, Ga.life);
+			using (var play = new Play ("mainScreen")) {
+				play.Do ("wait 0.1", "click PlayLevel", "wait 18");
 				Assert.Equal ("COLLECT CARROTS WITH RABBIT", Label ("helpOkText"));
-				Assert.True (Ga.pause && Shown ("RabbitClick"));
-			}
-		}
-
-		[Fact]
-		public void TutorialFoodPausesForItsAnimalAndBarrelsEndTheTutorial ()
-		{
-			using (var play = Run (() => GameData.SaveTutorial ("true"))) {
-				Ahead (w => w.deerFood, 9f);
-				play.Do ("wait 0.5");
-				Assert.Equal ("COLLECT ACRONS WITH DEER ", Label ("helpOkText"));
-				Assert.True (Ga.pause && Shown ("DeerClick"));
+				Assert.True (Ga.pause && Shown ("RabbitClick") && !Shown ("SwipeUp"));
 				play.Do ("click helpOkBut", "wait 1");
-				Ahead (w => w.barrel, 9f);
-				play.Do ("wait 0.5");
+				Assert.False (Ga.pause || Shown ("helpOkBut"));
+				play.Do ("wait 3");
+				Assert.Equal ("TRANSFORM TO RHINO AND SWIPE UP TO DASH", Label ("helpOkText"));
 				Assert.True (Ga.pause && Shown ("RhinoClick") && Shown ("SwipeUp"));
 				Assert.Equal ("false", GameData.LoadTutorial ());
+				play.Do ("click Rhino", "click helpOkBut", "swipe up", "wait 1");
+				Assert.Equal (1, Ga.life);
+				play.Do ("click Pause", "click Restart", "wait 20");
+				Assert.False (Ga.pause || Shown ("helpOkBut"));
 			}
 		}
 
 		[Fact]
-		public void MusicAndEffectsPlayOnlyWithSoundOnAndTheToggleSavesIt ()
+		public void MusicAndEffectsPlayOnlyWithSoundOnAndTheToggleSavesItForTheRestartsIntro ()
 		{
 			using (var play = Run (() => GameData.SaveSound ("false"))) {
 				Assert.False (Play.Get<AudioSource> ("bgm").isPlaying);
@@ -295,6 +307,8 @@ namespace Tests
 				play.Do ("click Resume", "key w");
 				Assert.True (Play.Get<AudioSource> ("bgm").isPlaying);
 				Assert.True (AudioSource.ClipsPlayedAtPoint > played);
+				play.Do ("click Pause", "click Restart", "wait 12.5");
+				Assert.Contains ("[sound] rockBlast", play.Output);
 			}
 		}
 

@@ -139,6 +139,16 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TheAboutScreensBackgroundStripsLoopOneBehindTheOther ()
+		{
+			using (var play = new Play ("AboutScreen")) {
+				play.Do ("wait 120");
+				Assert.InRange (Play.Find ("bg1").transform.position.z, -98.1f, 0.1f);
+				Assert.InRange (Play.Find ("bg2").transform.position.z, -98.1f, 0.1f);
+			}
+		}
+
+		[Fact]
 		public void RAndTheReloadButtonReloadTheScene ()
 		{
 			using (var play = new Play ("CurvedWorld")) {

@@ -91,7 +91,8 @@ namespace Host
 			return gc;
 		}
 
-		/// <summary>Music, the intro track, and one clip for each effect that the scripts play by name.</summary>
+		/// <summary>Music, the intro track, one clip for each effect that the scripts play by name, and soundScript's
+		/// game-screen form on the pause screen's toggle.</summary>
 		static void Sounds (Toggle toggle)
 		{
 			SoundManager sound = Kit.Obj ("SoundManager").AddComponent<SoundManager> ();
@@ -99,6 +100,10 @@ namespace Host
 			sound.bgmSound = Kit.Add<AudioSource> ("bgm", sound.gameObject);
 			sound.grandIntro = Kit.Add<AudioSource> ("grandIntro", sound.gameObject);
 			sound.sound = toggle;
+			// The player's change of the toggle only: SoundManager.Start sets it to the saved setting, which sounds () would flip.
+			soundScript script = Kit.Add<soundScript> ("soundScript");
+			script.GameScreen = true;
+			toggle.onValueChanged.AddListener (on => { if (on != (GameData.LoadSound () == "true")) script.sounds (); });
 			foreach (string n in new[] { "GetCoin", "HitOBJ", "Jump", "Rhaino", "Step", "deer", "monsterblast", "noteat",
 				"rabbit sound", "rockBlast", "woodblasting", "treefall", "stonefall" })
 				sound.sound_List.Add (new SoundManager.SoundGroup { soundName = n, audioClip = new AudioClip { name = n } });

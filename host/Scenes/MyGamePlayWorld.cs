@@ -33,11 +33,11 @@ namespace Host
 			hurdles.rabbitFood = Food ("Carrot", "RabbitFood");
 			hurdles.deerFood = Food ("Acorn", "DeerFood");
 			hurdles.rhinoFood = Food ("DragonFruit", "RhinoFood");
-			hurdles.box = Hurdle ("WoodBoard", "Item", Item.TypeItem.Box, 1f, "AchieveWoodBox");
+			hurdles.box = Hurdle ("WoodBoard", "Item", Item.TypeItem.Box, 1f, "AchieveWoodBox", new Vector3 (0f, 0f, 0.5f));
 			hurdles.box.GetComponent<Item> ().itemRotate = hurdles.box.AddComponent<ItemRotate> ();
 			hurdles.box.AddComponent<Animation> ();
-			hurdles.barrel = Hurdle ("Barrels", "Item", Item.TypeItem.Barrels, 1.2f, "AchieveBarrel");
-			hurdles.jumpHurdle = Hurdle ("Fire", "Item", Item.TypeItem.Null, 0.6f, "AchieveFire");
+			hurdles.barrel = Hurdle ("Barrels", "Item", Item.TypeItem.Barrels, 1.2f, "AchieveBarrel", Vector3.zero, 2f);
+			hurdles.jumpHurdle = Hurdle ("Fire", "Item", Item.TypeItem.Null, 0.6f, "AchieveFire", new Vector3 (0f, 1.6f, 0f));
 			hurdles.movingHurdle = Hurdle ("Arrow", "Item", Item.TypeItem.Moving_Obstacle, 0.6f);
 			hurdles.creature = Creature ();
 			hurdles.msgAlert = Kit.Prefab ("MsgAlert", go => Trigger (go, "MsgAlert", new Vector3 (6f, 3f, 1f)));
@@ -136,16 +136,18 @@ namespace Host
 			});
 		}
 
-		/// <summary>A hurdle a lane wide; an achievement's trigger, when named, sits just past it.</summary>
-		static GameObject Hurdle (string name, string tag, Item.TypeItem type, float height, string achievement = null)
+		/// <summary>A hurdle a lane wide; an achievement's trigger, when named, sits where the move it counts passes: past the
+		/// box for a rabbit, over the fire for a deer (1 m tall) that jumps it, and, deeper than the barrel, before it from
+		/// either side for a dashing rhino, which meets it before the smash hides both.</summary>
+		static GameObject Hurdle (string name, string tag, Item.TypeItem type, float height, string achievement = null, Vector3 at = default, float depth = 0.2f)
 		{
 			return Kit.Prefab (name, go => {
 				Trigger (go, tag, new Vector3 (1.5f, height, 0.6f));
 				go.AddComponent<Item> ().typeItem = type;
 				if (achievement == null) return;
-				GameObject past = Kit.Obj (achievement, go);
-				past.transform.localPosition = new Vector3 (0f, 0f, 0.5f);
-				Trigger (past, achievement, new Vector3 (1.5f, 0.5f, 0.2f));
+				GameObject spot = Kit.Obj (achievement, go);
+				spot.transform.localPosition = at;
+				Trigger (spot, achievement, new Vector3 (1.5f, 0.5f, depth));
 			});
 		}
 
