@@ -121,17 +121,17 @@ public class GameWorld : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Boards, bamboo, beams and the end box let only the rabbit through; barrels, stone with wood,
-	/// joint boards and falling trees wait for a dashing rhino; arrows and fireballs move; wolves, the
-	/// snake, flowers, spiders and the mammoth are creatures that the rhino beats; steel, fire, sharp
-	/// wood and falling stones are jumped.
+	/// Boards, bamboo, beams and the end box let only the rabbit through; barrels, joint boards and
+	/// falling trees wait for a dashing rhino; arrows and fireballs move; wolves, the snake, flowers,
+	/// spiders and the mammoth are creatures that the rhino beats; stone with wood, steel, fire, sharp
+	/// wood and falling stones are jumped (the tutorial's deer hint follows its carrots).
 	/// </summary>
 	GameObject HurdlePrefab(int id) {
 		if(id == HD.MSGALERT) {
 			return msgAlert;
 		} else if((id >= HD.WOODBOARD && id <= HD.WOODBOARD_4) || id == HD.BAMBOONEST || (id >= HD.BEEM && id <= HD.BEEM_5) || id == HD.END_BOX) {
 			return box;
-		} else if(id == HD.STONEWITHWOOD || (id >= HD.WOODBARRELS && id <= HD.JTBOARD_4) || (id >= HD.TREEFALL && id <= HD.TREEFALL_5)) {
+		} else if((id >= HD.WOODBARRELS && id <= HD.JTBOARD_4) || (id >= HD.TREEFALL && id <= HD.TREEFALL_5)) {
 			return barrel;
 		} else if(id >= HD.ARROW && id <= HD.FIREBALL_5) {
 			return movingHurdle;
