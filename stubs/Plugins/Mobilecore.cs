@@ -1,9 +1,7 @@
 /*
  * Stands in for the Mobilecore ad plug-in (UnityAndroid.MobilecoreAndroid and its user properties).
- * There is no ad network here: each call is printed and recorded in calls, and the stickee's
- * shown/hidden state is kept.
+ * There is no ad network here: each call is printed.
  */
-using System.Collections.Generic;
 using UnityEngine;
 
 namespace UnityAndroid
@@ -38,18 +36,8 @@ namespace UnityAndroid
 
 	public class MobilecoreAndroid
 	{
-		/// <summary>Every call made on any client, in order.</summary>
-		public static readonly List<string> calls = new List<string> ();
-
-		public readonly string appId;
-		public readonly GameObject callbackObject;
-		public bool stickeeShown;
-		public int stickeezPosition;
-
 		public MobilecoreAndroid (string appId, int debug, GameObject callbackObject, MobilecoreUserProperties user, string[] adUnits)
 		{
-			this.appId = appId;
-			this.callbackObject = callbackObject;
 			Record ("init " + appId + " debug " + debug + ", " + user + ", units " + string.Join (",", adUnits));
 		}
 
@@ -60,19 +48,16 @@ namespace UnityAndroid
 
 		public void SetStickeezPosition (int position)
 		{
-			stickeezPosition = position;
 			Record ("SetStickeezPosition " + position);
 		}
 
 		public void ShowStickee ()
 		{
-			stickeeShown = true;
 			Record ("ShowStickee");
 		}
 
 		public void HideStickee ()
 		{
-			stickeeShown = false;
 			Record ("HideStickee");
 		}
 
@@ -83,7 +68,6 @@ namespace UnityAndroid
 
 		static void Record (string call)
 		{
-			calls.Add (call);
 			Debug.Log ("[mobilecore] " + call);
 		}
 	}

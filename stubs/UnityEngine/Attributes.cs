@@ -6,11 +6,7 @@ using System;
 namespace UnityEngine
 {
 	public class HideInInspector : Attribute { }
-	public class SerializeField : Attribute { }
 	public class ExecuteInEditMode : Attribute { }
 	public class AddComponentMenu : Attribute { public AddComponentMenu (string menu) { } }
 	public class RequireComponent : Attribute { public RequireComponent (Type t) { } }
-	public class RangeAttribute : Attribute { public RangeAttribute (float min, float max) { } }
-	public class TooltipAttribute : Attribute { public TooltipAttribute (string tip) { } }
-	public class HeaderAttribute : Attribute { public HeaderAttribute (string header) { } }
 }

@@ -41,8 +41,6 @@ namespace UnityEngine
 
 		public static T Instantiate<T> (T original) where T : Object { return (T)Cloner.Clone (original, null, null); }
 		public static T Instantiate<T> (T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Cloner.Clone (original, position, rotation); }
-		public static Object Instantiate (Object original) { return Cloner.Clone (original, null, null); }
-		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation) { return Cloner.Clone (original, position, rotation); }
 
 		public static void Destroy (Object obj) { Destroy (obj, 0f); }
 		public static void Destroy (Object obj, float t) { if (obj) EngineLoop.ScheduleDestroy (obj, t); }
@@ -68,12 +66,11 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component> ();
-		internal bool self = true, persistent, asset, awoken;
+		internal bool self = true, persistent, asset;
 		public string tag = "Untagged";
 		public int layer;
 		public Transform transform { get; internal set; }
 
-		public GameObject () : this ("New Game Object") { }
 		public GameObject (string name, params Type[] types)
 		{
 			this.name = name;
@@ -96,7 +93,6 @@ namespace UnityEngine
 			self = value;
 			if (was != activeInHierarchy) EngineLoop.ActiveChanged (this, !was);
 		}
-		public bool CompareTag (string t) { return tag == t; }
 
 		public T AddComponent<T> () where T : Component { return (T)AddComponent (typeof (T)); }
 		public Component AddComponent (Type t)
@@ -109,10 +105,8 @@ namespace UnityEngine
 		}
 		public T GetComponent<T> () { return (T)(object)GetComponent (typeof (T)); }
 		public Component GetComponent (Type t) { return components.FirstOrDefault (c => t.IsInstanceOfType (c) && !c.destroyed); }
-		public Component GetComponent (string type) { return components.FirstOrDefault (c => c.GetType ().Name == type && !c.destroyed); }
 		public T[] GetComponents<T> () { return components.Where (c => c is T && !c.destroyed).Cast<T> ().ToArray (); }
 		public T GetComponentInChildren<T> () { return GetComponentsInChildren<T> (false).FirstOrDefault (); }
-		public T GetComponentInChildren<T> (bool includeInactive) { return GetComponentsInChildren<T> (includeInactive).FirstOrDefault (); }
 		public T[] GetComponentsInChildren<T> () { return GetComponentsInChildren<T> (false); }
 		public T[] GetComponentsInChildren<T> (bool includeInactive)
 		{
@@ -128,8 +122,6 @@ namespace UnityEngine
 			return default (T);
 		}
 
-		public void SendMessage (string method) { SendMessage (method, null, SendMessageOptions.RequireReceiver); }
-		public void SendMessage (string method, object value) { SendMessage (method, value, SendMessageOptions.RequireReceiver); }
 		public void SendMessage (string method, SendMessageOptions options) { SendMessage (method, null, options); }
 		public void SendMessage (string method, object value, SendMessageOptions options)
 		{
@@ -139,8 +131,6 @@ namespace UnityEngine
 			if (!received && options == SendMessageOptions.RequireReceiver) Debug.LogError ("SendMessage " + method + " has no receiver!");
 		}
 		public void BroadcastMessage (string method) { BroadcastMessage (method, null, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage (string method, object value) { BroadcastMessage (method, value, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage (string method, SendMessageOptions options) { BroadcastMessage (method, null, options); }
 		public void BroadcastMessage (string method, object value, SendMessageOptions options)
 		{
 			bool received = false;
@@ -180,21 +170,11 @@ namespace UnityEngine
 		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		internal override string GetName () { return gameObject.name; }
 		internal override void SetName (string value) { gameObject.name = value; }
-		public bool CompareTag (string t) { return gameObject.tag == t; }
 		public T GetComponent<T> () { return gameObject.GetComponent<T> (); }
-		public Component GetComponent (Type t) { return gameObject.GetComponent (t); }
-		public Component GetComponent (string t) { return gameObject.GetComponent (t); }
-		public T[] GetComponents<T> () { return gameObject.GetComponents<T> (); }
 		public T GetComponentInChildren<T> () { return gameObject.GetComponentInChildren<T> (); }
 		public T[] GetComponentsInChildren<T> () { return gameObject.GetComponentsInChildren<T> (); }
-		public T[] GetComponentsInChildren<T> (bool includeInactive) { return gameObject.GetComponentsInChildren<T> (includeInactive); }
 		public T GetComponentInParent<T> () { return gameObject.GetComponentInParent<T> (); }
-		public void SendMessage (string method) { gameObject.SendMessage (method); }
-		public void SendMessage (string method, object value) { gameObject.SendMessage (method, value); }
-		public void SendMessage (string method, object value, SendMessageOptions o) { gameObject.SendMessage (method, value, o); }
 		public void BroadcastMessage (string method) { gameObject.BroadcastMessage (method); }
-		public void BroadcastMessage (string method, object value) { gameObject.BroadcastMessage (method, value); }
-		public void BroadcastMessage (string method, object value, SendMessageOptions o) { gameObject.BroadcastMessage (method, value, o); }
 	}
 
 	public class Behaviour : Component
@@ -218,8 +198,6 @@ namespace UnityEngine
 		internal float seconds;
 		public WaitForSeconds (float seconds) { this.seconds = seconds; }
 	}
-
-	public sealed class WaitForEndOfFrame : YieldInstruction { }
 
 	public sealed class Coroutine : YieldInstruction
 	{
@@ -246,14 +224,9 @@ namespace UnityEngine
 			return r is IEnumerator e ? EngineLoop.StartCoroutine (this, e, method) : null;
 		}
 		public void StopCoroutine (string method) { EngineLoop.StopCoroutines (this, c => c.method == method); }
-		public void StopCoroutine (IEnumerator routine) { EngineLoop.StopCoroutines (this, c => c.routine == routine); }
-		public void StopCoroutine (Coroutine routine) { EngineLoop.StopCoroutines (this, c => c == routine); }
 		public void StopAllCoroutines () { EngineLoop.StopCoroutines (this, c => true); }
 
 		public void Invoke (string method, float time) { EngineLoop.AddInvoke (this, method, time); }
-		public void CancelInvoke () { EngineLoop.CancelInvoke (this, null); }
-		public void CancelInvoke (string method) { EngineLoop.CancelInvoke (this, method); }
-		public bool IsInvoking (string method) { return EngineLoop.IsInvoking (this, method); }
 	}
 
 	public class Transform : Component, IEnumerable
@@ -265,7 +238,6 @@ namespace UnityEngine
 		public Vector3 localScale = Vector3.one;
 
 		public Transform parent { get { return parentT; } set { SetParent (value, true); } }
-		public void SetParent (Transform p) { SetParent (p, true); }
 		public void SetParent (Transform p, bool worldPositionStays)
 		{
 			Vector3 pos = position;
@@ -311,7 +283,6 @@ namespace UnityEngine
 		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler (value); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation (value); } }
 		public Vector3 right { get { return rotation * Vector3.right; } }
-		public Vector3 up { get { return rotation * Vector3.up; } }
 
 		public Vector3 TransformPoint (Vector3 p) { return position + rotation * Vector3.Scale (lossyScale, p); }
 		public Vector3 InverseTransformPoint (Vector3 p)
@@ -321,27 +292,14 @@ namespace UnityEngine
 		}
 
 		public void Translate (Vector3 d) { Translate (d, Space.Self); }
-		public void Translate (float x, float y, float z) { Translate (new Vector3 (x, y, z), Space.Self); }
-		public void Translate (float x, float y, float z, Space s) { Translate (new Vector3 (x, y, z), s); }
 		public void Translate (Vector3 d, Space s) { position += s == Space.Self ? rotation * d : d; }
-		public void Translate (Vector3 d, Transform relativeTo) { position += relativeTo ? relativeTo.rotation * d : d; }
-		public void Rotate (Vector3 euler) { Rotate (euler, Space.Self); }
 		public void Rotate (float x, float y, float z) { Rotate (new Vector3 (x, y, z), Space.Self); }
-		public void Rotate (float x, float y, float z, Space s) { Rotate (new Vector3 (x, y, z), s); }
 		public void Rotate (Vector3 euler, Space s)
 		{
 			Quaternion q = Quaternion.Euler (euler);
 			if (s == Space.Self) localRotation = localRotation * q;
 			else rotation = q * rotation;
 		}
-		public void Rotate (Vector3 axis, float angle) { Rotate (axis, angle, Space.Self); }
-		public void Rotate (Vector3 axis, float angle, Space s)
-		{
-			Quaternion q = Quaternion.AngleAxis (angle, axis);
-			if (s == Space.Self) localRotation = localRotation * q;
-			else rotation = q * rotation;
-		}
-		public void LookAt (Transform target) { if (target) LookAt (target.position); }
 		public void LookAt (Vector3 target)
 		{
 			Vector3 d = target - position;

@@ -180,8 +180,6 @@ namespace UnityEngine
 		}
 
 		internal static void AddInvoke (MonoBehaviour mb, string method, float time) { invokes.Add ((mb, method, Time.time + time)); }
-		internal static void CancelInvoke (MonoBehaviour mb, string method) { invokes.RemoveAll (v => v.mb == (object)mb && (method == null || v.method == method)); }
-		internal static bool IsInvoking (MonoBehaviour mb, string method) { return invokes.Any (v => v.mb == (object)mb && v.method == method); }
 
 		internal static void ScheduleDestroy (Object obj, float t) { destroys.Add ((obj, Time.time + t)); }
 

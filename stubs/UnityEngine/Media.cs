@@ -22,7 +22,6 @@ namespace UnityEngine
 	public class Animator : Behaviour
 	{
 		readonly Dictionary<string, bool> bools = new Dictionary<string, bool> ();
-		readonly Dictionary<string, float> floats = new Dictionary<string, float> ();
 		string state = "Base Layer.Idle";
 		float stateTime;
 		public float speed = 1f;
@@ -36,15 +35,11 @@ namespace UnityEngine
 				return h;
 			}
 		}
-		static string NameOf (int hash, IEnumerable<string> names) { return names.FirstOrDefault (n => StringToHash (n) == hash) ?? hash.ToString (); }
 		public void SetBool (string name, bool value)
 		{
 			bools[name] = value;
 			if (value) Play (name);
 		}
-		public void SetBool (int id, bool value) { SetBool (NameOf (id, bools.Keys), value); }
-		public void SetFloat (string name, float value) { floats[name] = value; }
-		public float GetFloat (string name) { return floats.TryGetValue (name, out float v) ? v : 0f; }
 		public void Play (string name)
 		{
 			state = name.StartsWith ("Base Layer.") ? name : "Base Layer." + name;
@@ -60,11 +55,7 @@ namespace UnityEngine
 
 	public enum WrapMode { Default, Once, Loop, PingPong, ClampForever }
 
-	public class AnimationClip : Object
-	{
-		public float length = 1f;
-		public WrapMode wrapMode;
-	}
+	public class AnimationClip : Object { }
 
 	/// <summary>Legacy animation: records the clip that plays and the clips played so far.</summary>
 	public class Animation : Behaviour
@@ -80,28 +71,21 @@ namespace UnityEngine
 		public int GetClipCount () { return played.Count; }
 	}
 
-	public class AudioClip : Object
-	{
-		public float length = 1f;
-	}
+	public class AudioClip : Object { }
 
 	/// <summary>Records what plays (isPlaying and the count of Play calls) and prints each sound as it starts: "[sound] NAME".</summary>
 	public class AudioSource : Behaviour
 	{
-		public AudioClip clip;
 		public bool mute, loop;
-		public float volume = 1f, pitch = 1f, time;
+		public float volume = 1f, time;
 		public bool isPlaying { get; private set; }
 		public int PlayCount { get; private set; }
 		public static int ClipsPlayedAtPoint { get; private set; }
-		public void Play () { isPlaying = true; PlayCount++; EngineLoop.Output ("[sound] " + (clip != null ? clip.name : name)); }
+		public void Play () { isPlaying = true; PlayCount++; EngineLoop.Output ("[sound] " + name); }
 		public void Play (ulong delay) { Play (); }
-		public void PlayOneShot (AudioClip c) { PlayCount++; }
-		public void PlayOneShot (AudioClip c, float volume) { PlayCount++; }
 		public void Stop () { isPlaying = false; }
 		public void Pause () { isPlaying = false; }
 		public static void PlayClipAtPoint (AudioClip c, Vector3 p) { ClipsPlayedAtPoint++; EngineLoop.Output ("[sound] " + c.name); }
-		public static void PlayClipAtPoint (AudioClip c, Vector3 p, float volume) { ClipsPlayedAtPoint++; }
 	}
 
 	public class Texture : Object
@@ -121,12 +105,9 @@ namespace UnityEngine
 		public Texture mainTexture;
 		public Color color = Color.white;
 		public Vector2 mainTextureOffset;
-		readonly Dictionary<string, object> props = new Dictionary<string, object> ();
 		public Material (Material m) { mainTexture = m.mainTexture; color = m.color; name = m.name; }
 		public Material () { }
-		public void SetTextureOffset (string n, Vector2 o) { if (n == "_MainTex") mainTextureOffset = o; props[n + "_ST"] = o; }
-		public void SetFloat (string n, float f) { props[n] = f; }
-		public float GetFloat (string n) { return props.TryGetValue (n, out object v) ? (float)v : 0f; }
+		public void SetTextureOffset (string n, Vector2 o) { if (n == "_MainTex") mainTextureOffset = o; }
 	}
 
 	public class Renderer : Component
@@ -145,7 +126,6 @@ namespace UnityEngine
 			}
 			set { shared = value; instanced = true; }
 		}
-		public Bounds bounds { get { return new Bounds (transform.position, transform.lossyScale); } }
 	}
 
 	public class MeshRenderer : Renderer { }
@@ -159,7 +139,6 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		public Rect rect = new Rect (0, 0, 1, 1);
 		/// <summary>The first active camera tagged MainCamera.</summary>
 		public static Camera main
 		{
@@ -190,14 +169,12 @@ namespace UnityEngine
 	{
 		public string url, error;
 		public byte[] bytes = new byte[0];
-		public float progress { get { return 1f; } }
 		public WWW (string url)
 		{
 			this.url = url;
 			string path = url.StartsWith ("file://") ? url.Substring (7) : url;
 			try { bytes = File.ReadAllBytes (path); } catch (Exception e) { error = e.Message; }
 		}
-		public string text { get { return System.Text.Encoding.UTF8.GetString (bytes); } }
 		public Texture2D texture
 		{
 			get {

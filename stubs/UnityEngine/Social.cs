@@ -33,11 +33,7 @@ namespace UnityEngine
 
 namespace UnityEngine.SocialPlatforms
 {
-	public interface IUserProfile
-	{
-		string userName { get; }
-		string id { get; }
-	}
+	public interface IUserProfile { }
 
 	public interface ILocalUser : IUserProfile
 	{
@@ -66,8 +62,6 @@ namespace UnityEngine.SocialPlatforms
 
 		class LocalUser : ILocalUser
 		{
-			public string userName { get { return ""; } }
-			public string id { get { return "0"; } }
 			public bool authenticated { get { return false; } }
 
 			public void Authenticate (Action<bool> callback)

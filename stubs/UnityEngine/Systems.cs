@@ -42,20 +42,19 @@ namespace UnityEngine
 	/// <summary>Input that the host sets each frame: keys held and pressed, the mouse (a touch swipe is a mouse drag).</summary>
 	public static class Input
 	{
-		static readonly HashSet<KeyCode> held = new HashSet<KeyCode> (), down = new HashSet<KeyCode> (), up = new HashSet<KeyCode> ();
+		static readonly HashSet<KeyCode> held = new HashSet<KeyCode> (), down = new HashSet<KeyCode> ();
 		static readonly bool[] mouse = new bool[3], mouseDown = new bool[3], mouseUp = new bool[3];
 		static Vector3 lastMouse;
 		public static Vector3 mousePosition { get; private set; }
 
 		public static void PressKey (KeyCode k) { held.Add (k); down.Add (k); }
-		public static void ReleaseKey (KeyCode k) { if (held.Remove (k)) up.Add (k); }
+		public static void ReleaseKey (KeyCode k) { held.Remove (k); }
 		public static void SetMouse (Vector3 position) { mousePosition = position; }
 		public static void PressMouse (int button) { mouse[button] = true; mouseDown[button] = true; }
 		public static void ReleaseMouse (int button) { if (mouse[button]) mouseUp[button] = true; mouse[button] = false; }
 		internal static void EndFrame ()
 		{
 			down.Clear ();
-			up.Clear ();
 			Array.Clear (mouseDown, 0, 3);
 			Array.Clear (mouseUp, 0, 3);
 			lastMouse = mousePosition;
@@ -75,10 +74,7 @@ namespace UnityEngine
 		}
 		public static bool GetKey (KeyCode k) { return held.Contains (k); }
 		public static bool GetKeyDown (KeyCode k) { return down.Contains (k); }
-		public static bool GetKeyUp (KeyCode k) { return up.Contains (k); }
 		public static bool GetKey (string k) { return GetKey (ToKeyCode (k)); }
-		public static bool GetKeyDown (string k) { return GetKeyDown (ToKeyCode (k)); }
-		public static bool GetKeyUp (string k) { return GetKeyUp (ToKeyCode (k)); }
 		public static bool anyKeyDown { get { return down.Count > 0 || mouseDown.Any (m => m); } }
 		public static bool GetMouseButton (int b) { return mouse[b]; }
 		public static bool GetMouseButtonDown (int b) { return mouseDown[b]; }
@@ -149,9 +145,7 @@ namespace UnityEngine
 		public static void SetInt (string key, int v) { Set (key, "i" + v); }
 		public static void SetFloat (string key, float v) { Set (key, "f" + v.ToString ("R", System.Globalization.CultureInfo.InvariantCulture)); }
 		public static void SetString (string key, string v) { Set (key, "s" + v); }
-		public static int GetInt (string key) { return GetInt (key, 0); }
 		public static int GetInt (string key, int d) { return Values.TryGetValue (key, out string v) && v[0] == 'i' ? int.Parse (v.Substring (1)) : d; }
-		public static float GetFloat (string key) { return GetFloat (key, 0f); }
 		public static float GetFloat (string key, float d) { return Values.TryGetValue (key, out string v) && v[0] == 'f' ? float.Parse (v.Substring (1), System.Globalization.CultureInfo.InvariantCulture) : d; }
 		public static string GetString (string key) { return GetString (key, ""); }
 		public static string GetString (string key, string d) { return Values.TryGetValue (key, out string v) && v[0] == 's' ? v.Substring (1) : d; }
@@ -166,7 +160,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log (object message) { EngineLoop.Output (message == null ? "Null" : message.ToString ()); }
-		public static void Log (object message, Object context) { Log (message); }
 		public static void LogError (object message) { Log ("[error] " + message); }
 	}
 
@@ -228,7 +221,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>No Java runs here: each call is printed, so what the game puts into a call shows.</summary>
-	public class AndroidJavaObject : IDisposable
+	public class AndroidJavaObject
 	{
 		protected readonly string className;
 		public AndroidJavaObject (string className, params object[] args)
@@ -240,16 +233,12 @@ namespace UnityEngine
 		internal static string Join (object[] args) { return string.Join (", ", (args ?? new object[0]).Select (a => a is AndroidJavaObject j ? j.className : Convert.ToString (a))); }
 		public void Call (string method, params object[] args) { EngineLoop.Output ("[java] " + className + "." + method + "(" + Join (args) + ")"); }
 		public T Call<T> (string method, params object[] args) { Call (method, args); return Result<T> (method); }
-		public void CallStatic (string method, params object[] args) { EngineLoop.Output ("[java] " + className + "." + method + "(" + Join (args) + ")"); }
-		public T CallStatic<T> (string method, params object[] args) { CallStatic (method, args); return Result<T> (method); }
 		public T GetStatic<T> (string field) { EngineLoop.Output ("[java] " + className + "." + field); return Result<T> (field); }
-		public T Get<T> (string field) { return GetStatic<T> (field); }
 		T Result<T> (string name)
 		{
 			if (typeof (AndroidJavaObject).IsAssignableFrom (typeof (T))) return (T)(object)new AndroidJavaObject (className + "." + name, true);
 			return default (T);
 		}
-		public void Dispose () { }
 	}
 
 	public class AndroidJavaClass : AndroidJavaObject

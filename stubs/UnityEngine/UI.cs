@@ -15,7 +15,6 @@ namespace UnityEngine.Events
 	{
 		readonly List<UnityAction> listeners = new List<UnityAction> ();
 		public void AddListener (UnityAction a) { listeners.Add (a); }
-		public void RemoveAllListeners () { listeners.Clear (); }
 		public void Invoke () { foreach (UnityAction a in listeners.ToArray ()) a (); }
 	}
 
@@ -23,7 +22,6 @@ namespace UnityEngine.Events
 	{
 		readonly List<UnityAction<T>> listeners = new List<UnityAction<T>> ();
 		public void AddListener (UnityAction<T> a) { listeners.Add (a); }
-		public void RemoveAllListeners () { listeners.Clear (); }
 		public void Invoke (T arg) { foreach (UnityAction<T> a in listeners.ToArray ()) a (arg); }
 	}
 }
@@ -40,7 +38,6 @@ namespace UnityEngine.UI
 	public class Graphic : MonoBehaviour
 	{
 		public Color color = Color.white;
-		public Material material;
 		public RectTransform rectTransform { get { return transform as RectTransform; } }
 	}
 
@@ -51,21 +48,15 @@ namespace UnityEngine.UI
 
 	public class Image : Graphic
 	{
-		public enum Type { Simple, Sliced, Tiled, Filled }
 		public Sprite sprite;
 		public float fillAmount = 1f;
-		public Type type;
 	}
 
-	public class RawImage : Graphic
-	{
-		public Texture texture;
-	}
+	public class RawImage : Graphic { }
 
 	public class Selectable : MonoBehaviour
 	{
 		public bool interactable = true;
-		public Image image { get { return GetComponent<Image> (); } }
 	}
 
 	public class Button : Selectable
@@ -99,13 +90,10 @@ namespace UnityEngine.UI
 		}
 	}
 
-	public class Canvas : Behaviour
-	{
-		public float scaleFactor = 1f;
-	}
+	public class Canvas : Behaviour { }
 
 	public class CanvasScaler : MonoBehaviour
 	{
-		public float matchWidthOrHeight, scaleFactor = 1f;
+		public float matchWidthOrHeight;
 	}
 }
