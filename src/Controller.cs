@@ -3329,7 +3329,7 @@ public class Controller : MonoBehaviour
 		} else if(BgWorld.instance.currlevel == 20) {
 		}
 		timeJump=time;
-		StartCoroutine("CancelSlowSpeed");
+		StartCoroutine(CancelSlowSpeed());
 		
 	}
 	
@@ -3428,7 +3428,7 @@ public class Controller : MonoBehaviour
 		StopCoroutine("CancleJumpDouble");
 		isDoubleJump = true;
 		timeJump=time;
-		StartCoroutine("CancleJumpDouble");
+		StartCoroutine(CancleJumpDouble());
 		
 	}
 	
@@ -3446,7 +3446,7 @@ public class Controller : MonoBehaviour
 		StopCoroutine("CancleMultiply");
 		isMultiply = true;
 		timeMultiply=time;
-		StartCoroutine("CancleMultiply");
+		StartCoroutine(CancleMultiply());
 		
 	}
 	
