@@ -94,7 +94,6 @@ public class GameAttribute : MonoBehaviour {
 		life = 1;
 		reLifeCound = 0;
 		speed = starterSpeed;
-		PowerUpActive = false;
 		ageless = false;
 		doubleJump = false;
 		startupps = false;

@@ -1,5 +1,5 @@
 /*
- * Tags an object with a turn type, which is NONE unless set in the inspector.
+ * Tags an object with a turn type, which is Null unless set in the inspector.
  */
 using UnityEngine;
 public class TurnItem : MonoBehaviour {

@@ -112,7 +112,7 @@ namespace UnityEngine
 	}
 
 
-	/// <summary>Settings kept in a file (GAME_PREFS, else prefs.txt in the user's folder), so progress survives a restart.</summary>
+	/// <summary>Settings kept in a file (GAME_PREFS, else ~/.runner-prefs.txt), so progress survives a restart.</summary>
 	public static class PlayerPrefs
 	{
 		static Dictionary<string, string> values;
