@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Host;
 using UnityEngine.UI;
 using Xunit;
 
@@ -20,8 +19,8 @@ namespace Tests
 		[Fact]
 		public void MenuShowsSavedTotalsSharesTheBestDistanceAndQuitsFromTheExitScreen ()
 		{
-			using (var play = Menu (GameHost.FirstScene, () => { gameDb.setTotalCoin (1234); gameDb.setTotalGems (56); GameData.SaveDistance (789); })) {
-				play.Do ("wait 6.1");
+			using (var play = Menu (before: () => { gameDb.setTotalCoin (1234); gameDb.setTotalGems (56); GameData.SaveDistance (789); })) {
+				play.Do ("wait 0.1");
 				Assert.Equal ("1234", Play.Get<Text> ("coin").text);
 				Assert.Equal ("56", Play.Get<Text> ("crown").text);
 				play.Do ("click Share");

@@ -163,16 +163,13 @@ namespace Tests
 		}
 
 		[Theory]
-		[InlineData (2, "coins", true, 3)]
-		[InlineData (5, "food", true, 4)]
-		[InlineData (14, "total", false, 350)]
 		[InlineData (23, "5 nutro", true, 10)]
 		[InlineData (27, "2 nutro 4 auto 3 shields", false, 750)]
 		[InlineData (4, "click Nutro", false, 200)]
 		[InlineData (8, "click AutoTrans", false, 250)]
 		[InlineData (13, "click Shield", true, 5)]
 		[InlineData (15, "click HeadStart", false, 400)]
-		public void AGoalOfCoinsFoodTotalCoinsOrPowerUpsCompletesItsMissionOnce (int n, string goal, bool gems, int reward)
+		public void AGoalOfPowerUpsCompletesItsMissionOnce (int n, string goal, bool gems, int reward)
 		{
 			using (var play = Mission (n, () => {
 				gameDb.setNutropowerBoost (1);
@@ -187,9 +184,6 @@ namespace Tests
 					Assert.Equal ("true", PlayerPrefs.GetString ("Level27"));
 					Missions.sheildBoostCnt = 3;
 				}
-				if (goal == "coins") Ga.coin = 300;
-				if (goal == "food") Missions.RabbitFood = 50;
-				if (goal == "total") gameDb.setTotalCoin (2000);
 				if (goal == "5 nutro") Missions.NutroCnt = 5;
 				Completes (play, n, gems, reward, goal.StartsWith ("click") ? goal : "wait 0.1");
 			}

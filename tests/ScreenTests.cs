@@ -118,7 +118,7 @@ namespace Tests
 		[Fact]
 		public void SquareScreensGetTheirScaleOrPlaceAndEffectsTurnScrollAndMove ()
 		{
-			using (var play = new Play ("AboutScreen", () => Screen.width = Screen.height = 720)) {
+			using (var play = new Play ("AboutScreen", () => { Screen.width = Screen.height = 720; Input.SetMouse (new Vector3 (360f, 360f, 0f)); })) {
 				try {
 					float z = Play.Find ("bg1").transform.position.z;
 					play.Do ("wait 1");
@@ -129,9 +129,10 @@ namespace Tests
 					Assert.NotEqual (0f, Play.Find ("Podium").transform.eulerAngles.y);
 					play.Do ("scene HelpScreen");
 					Assert.Equal (new Vector3 (360, 360, 0), Play.Find ("Pages").transform.position);
-					play.Do ("scene CurvedWorld", "wait 1", "swipe right");
+					play.Do ("scene CurvedWorld", "wait 1", "swipe up");
 					Assert.InRange (Play.Find ("Road").GetComponent<Renderer> ().materials[0].mainTextureOffset.y, 0.9f, 1.2f);
-					Assert.NotEqual (0f, Play.Find ("Main Camera").transform.eulerAngles.y);
+					// The finger rests where a swipe starts; a swipe up leans 12 px right, and Mouse X is 0.1 a pixel.
+					Assert.Equal (12 * 0.1f * Play.Get<MouseLook> ("Main Camera").sensitivityX, Play.Find ("Main Camera").transform.eulerAngles.y, 3);
 				} finally {
 					Screen.width = 1280;
 				}
