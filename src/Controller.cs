@@ -805,7 +805,7 @@ public class Controller : MonoBehaviour
 		while(isLoop){
 			transform.position = Vector3.Lerp(transform.position,temp,5f*Time.deltaTime);
 			Vector3 pos = transform.position;
-			if(pos.x >= temp.x){
+			if(pos.x >= temp.x - 0.01f){
 				isLoop = false;
 			}
 			yield return 0;
@@ -1586,7 +1586,7 @@ public class Controller : MonoBehaviour
                                 transform.eulerAngles = tmpPos;
                                 
                                 tmpPos = CameraFollow.instace.transform.position;
-                                tmpPos.z = posMiddleRef;
+                                tmpPos.x = posMiddleRef;
                                 CameraFollow.instace.transform.position = tmpPos;
                                 tmpPos = CameraFollow.instace.transform.eulerAngles;
                                 tmpPos.y = 0.0f;
@@ -1647,7 +1647,7 @@ public class Controller : MonoBehaviour
                                 transform.eulerAngles = tmpPos;
                                 
                                 tmpPos = CameraFollow.instace.transform.position;
-                                tmpPos.z = posMiddleRef;
+                                tmpPos.x = posMiddleRef;
                                 CameraFollow.instace.transform.position = tmpPos;
                                 tmpPos = CameraFollow.instace.transform.eulerAngles;
                                 tmpPos.y = 0.0f;
@@ -3329,7 +3329,7 @@ public class Controller : MonoBehaviour
 		} else if(BgWorld.instance.currlevel == 20) {
 		}
 		timeJump=time;
-		StartCoroutine(CancelSlowSpeed());
+		StartCoroutine("CancelSlowSpeed");
 		
 	}
 	

@@ -229,9 +229,9 @@ public class GameStyles : MonoBehaviour {
     	ang = new Vector3(0, 180, 0);
     	StyleObj[EASYSTYLE_9].addChars(2,5,111, 4, GD.ZERO, ang);
     	StyleObj[EASYSTYLE_9].addChars(4,7,5, 4, GD.ZERO, GD.ZERO);
-    	StyleObj[EASYSTYLE_6].addChars(4,7,EASYSTYLE_7, 4, GD.ZERO, GD.ZERO);
+    	StyleObj[EASYSTYLE_9].addChars(4,7,EASYSTYLE_7, 4, GD.ZERO, GD.ZERO);
     	StyleObj[EASYSTYLE_9].addChars(4,8,F2_RT_1, 4, GD.ZERO, GD.ZERO);
-    	StyleObj[EASYSTYLE_9].addChars(2,ONEHURDLE4, F2_ST_RT_0, 4, ang, GD.ZERO);
+    	StyleObj[EASYSTYLE_9].addChars(2,ONEHURDLE4, F2_ST_RT_0, 4, GD.ZERO, ang);
     	StyleObj[EASYSTYLE_9].addChars(2,ONEHURDLE5, 0, 4, GD.ZERO, GD.ZERO);
     	
     	StyleObj[EASYSTYLE_10].setStyleName(1);
@@ -242,7 +242,7 @@ public class GameStyles : MonoBehaviour {
     	StyleObj[EASYSTYLE_10].addChars(2,3, F2_ST_LT_2, 4, GD.ZERO, GD.ZERO);
     	ang = new Vector3(0, 180, 0);
     	StyleObj[EASYSTYLE_10].addChars(2,9,TUTORIAL2, 4, GD.ZERO,ang);
-    	StyleObj[EASYSTYLE_6].addChars(4,8,8, 4, GD.ZERO, GD.ZERO);
+    	StyleObj[EASYSTYLE_10].addChars(4,8,8, 4, GD.ZERO, GD.ZERO);
     	StyleObj[EASYSTYLE_10].addChars(2,ONEHURDLE5, 0, 4, GD.ZERO, GD.ZERO);
 
     	StyleObj[NOHURDLE0].setStyleName(1);
@@ -282,7 +282,7 @@ StyleObj[NOHURDLE2].setStyleName(1);
 	StyleObj[NOHURDLE2].addChars(0,5,100, 4,GD.ZERO, ang);
 	StyleObj[NOHURDLE2].addChars(2,5,F2_LR_S_1, 4,GD.ZERO, ang);
 	StyleObj[NOHURDLE2].addChars(0,9,TWOHURDLE15, 4,GD.ZERO, GD.ZERO);
-	StyleObj[NOHURDLE2].addChars(2,8,F2_RT_4, 4,ang, GD.ZERO);
+	StyleObj[NOHURDLE2].addChars(2,8,F2_RT_4, 4,GD.ZERO, ang);
 	StyleObj[NOHURDLE2].addChars(4,ONEHURDLE4,105, 4,GD.ZERO, ang);
 	StyleObj[NOHURDLE2].addChars(0,ONEHURDLE4,107, 4,GD.ZERO, ang);
 	StyleObj[NOHURDLE2].addChars(0,ONEHURDLE4,TWOHURDLE16, 4,GD.ZERO, GD.ZERO);

@@ -60,6 +60,7 @@ public class claimButClick : MonoBehaviour {
 		} else if (state == State.ACHIEVE23) {
 			gems = 10;
 		} else if (state == State.ACHIEVE24) {
+			gems = 10;
 		}
 	}
 	public void OnClick()

@@ -623,7 +623,10 @@ public class missionsAndLevel : MonoBehaviour {
 
 				runMissionNotification(FinishText,gameDb.GetReward());
 				levelEndActivate=true;
-				gameDb.setTotalCoin(gameDb.getTotalCoin()+1000);
+				if(gameDb.getLevel30()=="true"){
+					gameDb.setLevel30("false");
+					gameDb.setTotalCoin(gameDb.getTotalCoin()+1000);
+				}
 
 				print("finish "+gameDb.GetFirstMission());
 				

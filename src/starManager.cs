@@ -36,7 +36,7 @@ public class starManager : MonoBehaviour {
 	
 	int level6Star3Val = 1500;
 	int level6Star2Val = 1000;
-	int level6Star1Val = 1500;
+	int level6Star1Val = 500;
 
 	int level7Star3Val = 1500;
 	int level7Star2Val = 1000;
@@ -687,7 +687,8 @@ public class starManager : MonoBehaviour {
 			}
 		} else {
 			print ("eee10");
-			if(gameDb.getLevel1Coin() >= star3activate){
+			int levelCoin = PlayerPrefs.GetInt ("Level" + curLevel + "Coin", 0);
+			if(levelCoin >= star3activate){
 				activate[0].active = true;
 				deActivate[0].active = false;
 			}else{
@@ -696,7 +697,7 @@ public class starManager : MonoBehaviour {
 				
 			}
 			
-			if(gameDb.getLevel1Coin() >= star2activate){
+			if(levelCoin >= star2activate){
 				activate[1].active = true;
 				deActivate[1].active = false;
 				
@@ -705,7 +706,7 @@ public class starManager : MonoBehaviour {
 				deActivate[1].active = true;
 			}
 			
-			if(gameDb.getLevel1Coin() >= star1activate){
+			if(levelCoin >= star1activate){
 				activate[2].active = true;
 				deActivate[2].active = false;
 				

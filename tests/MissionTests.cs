@@ -112,6 +112,8 @@ namespace Tests
 				Assert.Equal ("Reward: 100 Coins", Label ("rewardText"));
 				Assert.Equal ("MISSION COMPLETE", Label ("GameOverText"));
 				Assert.Equal (total + 100, gameDb.getTotalCoin ());
+				play.Do ("wait 1");
+				Assert.Single (play.Output, l => l == "sasadddsa");
 				play.Do ("click home2", "wait 3.5", "click PlayMission", "wait 0.1");
 				Assert.False (Shown ("Mission2/lock"));
 				Assert.True (Shown ("Mission3/lock"));
@@ -142,6 +144,9 @@ namespace Tests
 				Assert.Equal ("MyGamePlay", gameDb.GetLoadScene ());
 				Assert.Contains ("[scene] LoadScene", play.Output);
 			}
+			foreach (int level in new[] { 6, 12 })
+				using (var play = new Play ("LevelScene", () => { gameDb.setLevel (level); PlayerPrefs.SetInt ("Level" + level + "Coin", 800); PlayerPrefs.SetInt ("Level1Coin", 2500); }))
+					Assert.True (Shown ("Star3Off") && Shown ("Star2Off") && Shown ("Star1On"), "level " + level);
 		}
 
 		[Fact]

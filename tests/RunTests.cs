@@ -264,13 +264,19 @@ namespace Tests
 		}
 
 		[Fact]
-		public void AHeadStartRunsAtTheStartWhenTheTutorialIsOff ()
+		public void AHeadStartRunsAtTheStartWhenTheTutorialIsOffAndARestartSpendsAMegaOne ()
 		{
 			using (var play = new Play ("MyGamePlay", () => { gameDb.setHeadstartBoost (1); GameData.SaveTutorial ("false"); })) {
 				play.Do ("wait 0.1");
 				Assert.True (Shown ("RABBITCAR") && !Shown ("RABBIT"));
 				Assert.Equal (0, gameDb.getHeadstartBoost ());
 				Assert.Equal (16f, Ga.speed);
+			}
+			using (var play = new Play ("MyGamePlay", () => { gameDb.setMegaheadstartBoost (2); GameData.SaveTutorial ("false"); })) {
+				play.Do ("wait 0.1");
+				Assert.True (Shown ("RHINOCAR") && gameDb.getMegaheadstartBoost () == 1);
+				play.Do ("click Pause", "click Restart", "wait 0.1");
+				Assert.Equal (0, gameDb.getMegaheadstartBoost ());
 			}
 		}
 

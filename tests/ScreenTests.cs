@@ -24,6 +24,8 @@ namespace Tests
 				Assert.Null (Play.Find ("Claim3"));
 				play.Do ("click Claim3");
 				Assert.Equal (8, gameDb.getTotalGems ());
+				play.Do ("click Claim24");
+				Assert.Equal (18, gameDb.getTotalGems ());
 			}
 		}
 
@@ -183,7 +185,7 @@ namespace Tests
 				Assert.InRange (Play.Find ("Player").transform.position.z, -5f, -4.9f);
 				Assert.InRange (Play.Find ("Main Camera").transform.position.z, -5f, -4.5f);
 				play.Do ("key d", "key d", "key d", "wait 1");
-				Assert.InRange (Play.Find ("Player").transform.position.z, 3.9f, 4f);
+				Assert.InRange (Play.Find ("Player").transform.position.z, 4.9f, 5f);
 				GameObject chunk = EngineLoop.Objects ().First (g => g.name.EndsWith ("(Clone)"));
 				float x = chunk.transform.position.x;
 				play.Do ("wait 0.5");

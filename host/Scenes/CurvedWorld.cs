@@ -25,14 +25,14 @@ namespace Host
 			Spawner spawner = Kit.Add<Spawner> ("Spawner");
 			spawner.bunny = Chunk ("bunny", -5f);
 			spawner.bear = Chunk ("bear", 0f);
-			spawner.hellephant = Chunk ("hellephant", 4f);
+			spawner.hellephant = Chunk ("hellephant", 5f);
 			spawner.spawnCount = 6;
 
 			Renderer road = Kit.Add<MeshRenderer> ("Road");
 			road.materials = new[] { new Material () };
 			road.gameObject.AddComponent<ScrollingUVs> ().uvAnimationRate = new Vector2 (0f, 1f);
 			Kit.Add<SettingMaterial> ("CurvedWorldSettings").materials = road.materials;
-			foreach (float z in new[] { -5f, 0f, 4f }) {
+			foreach (float z in new[] { -5f, 0f, 5f }) {
 				PointSelection lane = Kit.Add<PointSelection> ("Lane" + z);
 				lane.transform.position = new Vector3 (0f, 0f, z);
 				lane.color = Color.green;

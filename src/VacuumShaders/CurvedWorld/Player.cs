@@ -50,7 +50,7 @@ namespace VacuumShaders.CurvedWorld
 				}
 				else if(side == SIDE.Center)
 				{
-					newPos = new Vector3(0, 0, 4);
+					newPos = new Vector3(0, 0, 5);
 					side = SIDE.Right;
 				}
 			}
