@@ -128,8 +128,8 @@ public class Controller : MonoBehaviour
 	public Vector3 turnDir;
 	public Vector3 turnDelta;
 	public float posMiddleRef = 0.0f;
-	public float posLeftRef = -1.75f;
-	public float posRightRef = 1.75f;
+	public float posLeftRef = -refOff;
+	public float posRightRef = refOff;
 	public int moveStyle = MOVING_STRAIGHT;
 	int preMoveStyle = MOVING_STRAIGHT;
     bool firstTurnCol = true;
@@ -269,8 +269,8 @@ public class Controller : MonoBehaviour
 		myController = transform.gameObject.GetComponent<CharacterController>();
 		
 		posMiddleRef = 0.0f;
-		posLeftRef = -1.75f;
-		posRightRef = 1.75f;
+		posLeftRef = -refOff;
+		posRightRef = refOff;
 		basket = GameObject.Find("basket");
 		basketEfft = GameObject.Find("basketEffect");
 		dustbin = GameObject.Find("dustbin");
@@ -363,8 +363,7 @@ public class Controller : MonoBehaviour
 			GameControl.gc.megaheadstartCount -= 1;
 			gameDb.setMegaheadstartBoost (GameControl.gc.megaheadstartCount);
 			if (BgWorld.instance.currlevel == 28) {
-				int power = gameDb.getMegaheadstartBoost ();
-				gameDb.setMegaheadstartBoost (power+1);
+				gameDb.setMegaheadstartBoost (gameDb.getMegaheadstartBoost ()+1);
 			}
 			HeadStartActive = true;
 			Sprint(16,40f);
@@ -466,11 +465,11 @@ public class Controller : MonoBehaviour
 			CameraFollow.instace.stopFollow = true;
 		}
 
-		if(CameraFollow.instace.longlookDN && col.tag == "longtunnels" && bambogate && ((int)animal != Rabbits)) {
+		if(CameraFollow.instace.longlookDN && col.tag == "longtunnels" && bambogate && (animal != Animal.Rabbit)) {
 			HitObstacle();
 		}
 		
-		if((int)animal == Rabbits) {
+		if(animal == Animal.Rabbit) {
 			if(col.tag == "Herofall") {
 				HitObstacle();
 			} else if(col.tag == "RhinoOnly") {
@@ -750,43 +749,37 @@ public class Controller : MonoBehaviour
 	
 	public void AcheivementCount(Collider col) {
 		if(col.tag == "AchieveWoodBox") {
-			if((int)animal == Rabbits) {
-				var power = gameDb.getWoodBoxCound();
-				gameDb.setWoodBoxCound(power+1);
+			if(animal == Animal.Rabbit) {
+				gameDb.setWoodBoxCound(gameDb.getWoodBoxCound()+1);
 			}
 		} else if(col.tag == "AchieveFire") {
 			if(animal == Animal.Deer) {
-				var power = gameDb.getfireJumpCound();
-				gameDb.setfireJumpCound(power+1);
+				gameDb.setfireJumpCound(gameDb.getfireJumpCound()+1);
 			}
 		} else if(col.tag == "AchieveBarrel") {
 			if(animal == Animal.Rhino && DashFlag) {
-				var power = gameDb.getBarriesCound();
-				gameDb.setBarriesCound(power+1);
+				gameDb.setBarriesCound(gameDb.getBarriesCound()+1);
 			}
 		} else if(col.tag == "AchieveTreeSmasher") {
 			if(animal == Animal.Rhino && DashFlag) {
-				var power = gameDb.getFallingTreeCound();
-				gameDb.setFallingTreeCound(power+1);
+				gameDb.setFallingTreeCound(gameDb.getFallingTreeCound()+1);
 			}
 		} else if(col.tag == "AchieveWoodSharp") {
 			if(animal == Animal.Deer) {
 				if( (gameDb.getLevel() == 9 ) || (gameDb.getLevel() == 27)  ) {
-					var power = gameDb.getWoodSharpCound();
-					gameDb.setWoodSharpCound(power+1);
+					gameDb.setWoodSharpCound(gameDb.getWoodSharpCound()+1);
 				}
 			}
 		} else if(col.tag == "AchieveRockJump") {
 			if(animal == Animal.Deer) {
-				var power = gameDb.getJumpFallingRockCound();
-				gameDb.setJumpFallingRockCound(power+1);
+				gameDb.setJumpFallingRockCound(gameDb.getJumpFallingRockCound()+1);
 			}
 		}
 	}
 	
 	
 	public void Rabbit() {
-		if((int)animal != Rabbits) {
+		if(animal != Animal.Rabbit) {
 			HitObstacle();
 		}
 	}
@@ -798,7 +791,7 @@ public class Controller : MonoBehaviour
 	}
 
 	public IEnumerator waterSmash(){
-		int dist = (positionStand == Position.Left) ? 6 : ((int)positionStand == Rabbits) ? 4 : 2;
+		int dist = (positionStand == Position.Left) ? 6 : (positionStand == Position.Middle) ? 4 : 2;
 		bool isLoop = true;
 		Vector3 temp = new Vector3(transform.position.x+dist ,transform.position.y,transform.position.z);
 		HitObstacle ();
@@ -825,7 +818,7 @@ public class Controller : MonoBehaviour
 				
 			}
 		
-			if((int)positionStand == Rabbits) {
+			if(positionStand == Position.Middle) {
 			}
 			smashSoundCnt ++;
 			SoundManager.instance.PlayingSound("woodblasting");
@@ -856,7 +849,7 @@ public class Controller : MonoBehaviour
 		}
 			gameDb.setWolfCound(gameDb.getWolfCound()+1);
 			col.GetComponent<Item>().RhinoAttackItemGet(col);
-			if((int)positionStand == Rabbits) {
+			if(positionStand == Position.Middle) {
 			}
 		} else {
 			col.GetComponent<Item>().ItemGet(col);
@@ -864,7 +857,7 @@ public class Controller : MonoBehaviour
 	}
 	
 	public void Tunnel(int mod) {
-		if((int)animal != Rabbits) {
+		if(animal != Animal.Rabbit) {
 			HitObstacle();
 		} else {
 			if(CameraFollow.instace.lookDN==false)
@@ -879,7 +872,7 @@ public class Controller : MonoBehaviour
 	}
 
 	public void DeerRhinoFallBGE1() {
-		if((int)animal != Rabbits) {
+		if(animal != Animal.Rabbit) {
 			HitObstacle();
 		} else {
 			CameraFollow.instace.LookLeftWaterFall();
@@ -887,7 +880,7 @@ public class Controller : MonoBehaviour
 	}
 
 	public void DeerRhinoFallBGE2() {
-		if((int)animal != Rabbits) {
+		if(animal != Animal.Rabbit) {
 			HitObstacle();
 		} else {
 			CameraFollow.instace.LookRightWaterFall();
@@ -906,7 +899,7 @@ public class Controller : MonoBehaviour
 				
 			}
 			
-			if((int)positionStand == Rabbits) {
+			if(positionStand == Position.Middle) {
 			}
 			smashSoundCnt ++;
 			SoundManager.instance.PlayingSound("woodblasting");
@@ -967,7 +960,7 @@ public class Controller : MonoBehaviour
 		if(BgWorld.instance.currlevel == 2 || BgWorld.instance.currlevel == 25) {
 			
 		}
-		if((int)positionStand == Rabbits) {
+		if(positionStand == Position.Middle) {
 		}
 		
 		smashSoundCnt ++;
@@ -993,7 +986,7 @@ public class Controller : MonoBehaviour
 				
 			}
 			
-			if((int)positionStand == Rabbits) {
+			if(positionStand == Position.Middle) {
 			}
 			smashSoundCnt ++;
 			SoundManager.instance.PlayingSound("woodblasting");
@@ -1009,7 +1002,7 @@ public class Controller : MonoBehaviour
 						
 			}
 		}
-		} else if((int)animal != Rabbits) {
+		} else if(animal != Animal.Rabbit) {
 			HitObstacle();
 		} else {
 			CameraFollow.instace.BringDown(0);
@@ -1028,9 +1021,9 @@ public class Controller : MonoBehaviour
 			}
 		}
 			col.GetComponent<Item>().RhinoAttackItemGet(col);
-			if((int)positionStand == Rabbits) {
+			if(positionStand == Position.Middle) {
 			}
-		} else if((int)animal != Rabbits) {
+		} else if(animal != Animal.Rabbit) {
 			col.GetComponent<Item>().ItemGet(col);
 		}
 	}
@@ -1070,8 +1063,7 @@ public class Controller : MonoBehaviour
 		if(GameAttribute.gameAttribute.PowerUpActive) {
 			initEffect(effectHit);
 			GameAttribute.gameAttribute.coin += 3;
-			int power = gameDb.getTotalCoin();
-			gameDb.setTotalCoin(power+3);
+			gameDb.setTotalCoin(gameDb.getTotalCoin()+3);
 			StartCoroutine(coin.GetComponent<Item>().SendToHero(transform,effectCoin));
 		} else {
 
@@ -1081,11 +1073,10 @@ public class Controller : MonoBehaviour
 			}
 			
 			if(coin.tag == "RabbitFood") {
-				if((int)animal == Rabbits) {
+				if(animal == Animal.Rabbit) {
 					initEffect(effectHit);
 					GameAttribute.gameAttribute.coin += rabbitScoreAdd;
-					int power = gameDb.getTotalCoin();
-					gameDb.setTotalCoin(power+(int)rabbitScoreAdd);
+					gameDb.setTotalCoin(gameDb.getTotalCoin()+(int)rabbitScoreAdd);
 					StartCoroutine(coin.GetComponent<Item>().SendToBasket(basket.transform,effectCoin));
 
 					if(gameDb.getMissionLevel() == 5 || gameDb.getMissionLevel() == 17 ) {
@@ -1096,8 +1087,8 @@ public class Controller : MonoBehaviour
 				} else {
 					initEffect(effectdust);
 					GameAttribute.gameAttribute.decCoin += 1;
-					if((int)gameDb.getTotalCoin() > 0){
-						gameDb.setTotalCoin((int)gameDb.getTotalCoin() - 1);
+					if(gameDb.getTotalCoin() > 0){
+						gameDb.setTotalCoin(gameDb.getTotalCoin() - 1);
 					}
 					StartCoroutine("SendToDustBin",coin);
 
@@ -1109,8 +1100,7 @@ public class Controller : MonoBehaviour
 				if(animal == Animal.Deer) {
 					initEffect(effectHit);
 					GameAttribute.gameAttribute.coin += deerScoreAdd;
-					int power = gameDb.getTotalCoin();
-					gameDb.setTotalCoin(power+(int)deerScoreAdd);
+					gameDb.setTotalCoin(gameDb.getTotalCoin()+(int)deerScoreAdd);
 					StartCoroutine(coin.GetComponent<Item>().SendToBasket(basket.transform,effectCoin));
 					if(gameDb.getMissionLevel() == 6 || gameDb.getMissionLevel() == 19 ) {
 						missionsAndLevel.instance.DeerFood++; 
@@ -1120,8 +1110,8 @@ public class Controller : MonoBehaviour
 				} else {
 					initEffect(effectdust);
 					GameAttribute.gameAttribute.decCoin += 1;
-					if((int)gameDb.getTotalCoin() > 0){
-						gameDb.setTotalCoin((int)gameDb.getTotalCoin() - 1);
+					if(gameDb.getTotalCoin() > 0){
+						gameDb.setTotalCoin(gameDb.getTotalCoin() - 1);
 					}
 					StartCoroutine("SendToDustBin",coin);
 					if(BgWorld.instance.currlevel == 4 ) {
@@ -1132,8 +1122,7 @@ public class Controller : MonoBehaviour
 				if(animal == Animal.Rhino) {
 					initEffect(effectHit);
 					GameAttribute.gameAttribute.coin += rhinoScoreAdd;
-					int power = gameDb.getTotalCoin();
-					gameDb.setTotalCoin(power+(int)rhinoScoreAdd);
+					gameDb.setTotalCoin(gameDb.getTotalCoin()+(int)rhinoScoreAdd);
 					StartCoroutine(coin.GetComponent<Item>().SendToBasket(basket.transform,effectCoin));
 					if(gameDb.getMissionLevel() == 7 || gameDb.getMissionLevel() == 22 ) {
 						missionsAndLevel.instance.RhinoFood++; 
@@ -1143,8 +1132,8 @@ public class Controller : MonoBehaviour
 
 					initEffect(effectdust);
 					GameAttribute.gameAttribute.decCoin += 1;
-					if((int)gameDb.getTotalCoin() > 0){
-						gameDb.setTotalCoin((int)gameDb.getTotalCoin() - 1);
+					if(gameDb.getTotalCoin() > 0){
+						gameDb.setTotalCoin(gameDb.getTotalCoin() - 1);
 					}
 					StartCoroutine("SendToDustBin",coin);
 					if(BgWorld.instance.currlevel == 4 ) {
@@ -1159,7 +1148,7 @@ public class Controller : MonoBehaviour
 		GameObject go = (GameObject)Instantiate(prefab,transform.position,Quaternion.identity);
 		go.transform.parent = transform;
 			
-			if((int)animal == Rabbits){
+			if(animal == Animal.Rabbit){
 				go.transform.localPosition = new Vector3(go.transform.localPosition.x, 
                                          go.transform.localPosition.y + 0.6f,
                                          go.transform.localPosition.z + 0.2f);
@@ -1309,8 +1298,8 @@ public class Controller : MonoBehaviour
 		magnet.SetActive(false);
 		
 		posMiddleRef = 0.0f;
-		posLeftRef = -1.75f;
-		posRightRef = 1.75f;
+		posLeftRef = -refOff;
+		posRightRef = refOff;
 		moveStyle = MOVING_STRAIGHT;
 		preMoveStyle = moveStyle;
 		firstTurnCol = false;
@@ -1362,8 +1351,7 @@ public class Controller : MonoBehaviour
 			GameControl.gc.megaheadstartCount -= 1;
 			gameDb.setMegaheadstartBoost (GameControl.gc.megaheadstartCount);
 			if (BgWorld.instance.currlevel == 28) {
-				int power = gameDb.getMegaheadstartBoost ();
-				gameDb.setMegaheadstartBoost (power+1);
+				gameDb.setMegaheadstartBoost (gameDb.getMegaheadstartBoost ()+1);
 			}
 			HeadStartActive = true;
 			Sprint(16f,40f);
@@ -1418,7 +1406,7 @@ public class Controller : MonoBehaviour
 				}
 			}
 			
-			if((int)animal == Rabbits && GameAttribute.gameAttribute.distance>0.0f && !GameAttribute.gameAttribute.pause){
+			if(animal == Animal.Rabbit && GameAttribute.gameAttribute.distance>0.0f && !GameAttribute.gameAttribute.pause){
 				GameAttribute.gameAttribute.rabbitDistance += GameAttribute.gameAttribute.speed*Time.deltaTime  ;
 			}
 			
@@ -1433,11 +1421,11 @@ public class Controller : MonoBehaviour
 			}
 			
 			if(positionStand == Position.Middle) {
-				GameAttribute.gameAttribute.CurStand = 3;
+				GameAttribute.gameAttribute.CurStand = MIDDLESTAND;
 			} else if(positionStand == Position.Left) {
-				GameAttribute.gameAttribute.CurStand = 1;
+				GameAttribute.gameAttribute.CurStand = LEFTSTAND;
 			} else if(positionStand == Position.Right) {
-				GameAttribute.gameAttribute.CurStand = 2;
+				GameAttribute.gameAttribute.CurStand = RIGHTSTAND;
 			}
 				             
 			if(!GameAttribute.gameAttribute.pause && GameAttribute.gameAttribute.isPlaying && GameScreen.instance.loadingComplete) {
@@ -1864,19 +1852,19 @@ public class Controller : MonoBehaviour
     {
         if (doIntro1Init)
         {
-			if(turnPathCnt == Rabbits)
+			if(turnPathCnt == 0)
             {
                 p0 = new Vector3(43.0f, 43.0f, -10f);
                 fp = new Vector3(30f, 35f, -30f);
                 p2 = new Vector3(10f, 15f, -60f);
             }
-            else if (turnPathCnt == Rhinos)
+            else if (turnPathCnt == 1)
             {
                 p0 = new Vector3(10f, 15f, -60f);
                 fp = new Vector3(7.5f, 15f, -75f);
                 p2 = new Vector3(0f, 15f, -100f);
             }
-            else if (turnPathCnt == Deers)
+            else if (turnPathCnt == 2)
             {
                 p0 = new Vector3(0f, 15f, -100f);
                 fp = new Vector3(-4f, 15f, -102f);
@@ -1953,41 +1941,41 @@ public class Controller : MonoBehaviour
 		
 		posCamera = CameraFollow.instace.transform.position;
 		
-		Vector3 t123;
+		Vector3 distLeft;
 		if(xdir)
-			t123.x = posCamera.x - p2.x;
+			distLeft.x = posCamera.x - p2.x;
 		else
-			t123.x =  p2.x - posCamera.x;
+			distLeft.x =  p2.x - posCamera.x;
 		
 		if(ydir)
-			t123.y = posCamera.y - p2.y;
+			distLeft.y = posCamera.y - p2.y;
 		else
-			t123.y = p2.y - posCamera.y;
+			distLeft.y = p2.y - posCamera.y;
 		
 		if(zdir)
-			t123.z = posCamera.z - p2.z;
+			distLeft.z = posCamera.z - p2.z;
 		else
-			t123.z = p2.z - posCamera.z;
+			distLeft.z = p2.z - posCamera.z;
 		
-		if(t123.x <= 0.0f) {
+		if(distLeft.x <= 0.0f) {
 			posCamera.x = p2.x;
 		} else {
 			posCamera.x = Mathf.Lerp(posCamera.x, posCamera.x + moveDir.x,speedMove*Time.deltaTime);
 		}
 		
-		if(t123.y <= 0.0f) {
+		if(distLeft.y <= 0.0f) {
 			posCamera.y = p2.y;
 		} else {
 			posCamera.y = Mathf.Lerp(posCamera.y, posCamera.y + moveDir.y,speedMove*Time.deltaTime);
 		}
 		
-		if(t123.z<= 0.0f) {
+		if(distLeft.z<= 0.0f) {
 			posCamera.z = p2.z;
 		} else {
 			posCamera.z = Mathf.Lerp(posCamera.z, posCamera.z + moveDir.z,speedMove*Time.deltaTime);
 		}
 	   
-		if(t123.x < 1.0f && t123.y < 1.0f && t123.z < 0.2f) {
+		if(distLeft.x < 1.0f && distLeft.y < 1.0f && distLeft.z < 0.2f) {
 			doIntro1Done = true;
 		}
 		
@@ -2029,7 +2017,7 @@ public class Controller : MonoBehaviour
 			tmcount += 1.0f * Time.smoothDeltaTime;
 			if(tmcount > 0.75f) {
 				if(SoundManager.instance.soundEnable == "true"){
-					if((int)animal == Rabbits) {
+					if(animal == Animal.Rabbit) {
 						SoundManager.instance.PlayingSound("rabbit sound");
 					} else if(animal == Animal.Deer) {
 						SoundManager.instance.PlayingSound("deer");
@@ -2407,7 +2395,7 @@ public class Controller : MonoBehaviour
 			moveDir = Vector3.zero;
 			
 			if(directInput == DirectionInput.Up) {
-				if((int)animal == Rabbits) {
+				if(animal == Animal.Rabbit) {
 					RabbitJump();
 				} else if(animal == Animal.Deer) {
 					DeerJump();
@@ -2476,7 +2464,7 @@ public class Controller : MonoBehaviour
 			}
 		}
 		
-		if((int)positionStand == Rabbits) {
+		if(positionStand == Position.Middle) {
 			if(characterController.collisionFlags == (CollisionFlags.Sides | CollisionFlags.Below) || characterController.collisionFlags == CollisionFlags.Sides) {
 				if(transform.position.x < posMiddleRef && !checkSideCollision) {
 					CameraFollow.instace.ActiveShake();
@@ -2522,7 +2510,7 @@ public class Controller : MonoBehaviour
 			}
 		}
 		
-		if((int)positionStand == Rabbits) {
+		if(positionStand == Position.Middle) {
 			if(characterController.collisionFlags == (CollisionFlags.Sides | CollisionFlags.Below) || characterController.collisionFlags == CollisionFlags.Sides) {
 
 				if(transform.position.z > posMiddleRef + 0.05f && !checkSideCollision) {
@@ -2568,7 +2556,7 @@ public class Controller : MonoBehaviour
 				}
 			}
 		}
-		if((int)positionStand == Rabbits) {
+		if(positionStand == Position.Middle) {
 			if(characterController.collisionFlags == (CollisionFlags.Sides | CollisionFlags.Below) || characterController.collisionFlags == CollisionFlags.Sides) {
 
 				if(transform.position.z < posMiddleRef - 0.05f && !checkSideCollision) {
@@ -2658,7 +2646,7 @@ public class Controller : MonoBehaviour
 	}
 	
 	void TurnLeft() {
-		if((int)animal == Rabbits) {
+		if(animal == Animal.Rabbit) {
 			RabbitAnim.SetBool("Left",true);
 			if(soundEnable == "true"){
 				SoundManager.instance.PlayingSound("rabbit sound");
@@ -2677,7 +2665,7 @@ public class Controller : MonoBehaviour
 	}
 	
 	void TurnRight() {
-		if((int)animal == Rabbits) {
+		if(animal == Animal.Rabbit) {
 			RabbitAnim.SetBool("Right",true);
 			if(soundEnable == "true"){
 				SoundManager.instance.PlayingSound("rabbit sound");
@@ -2696,7 +2684,7 @@ public class Controller : MonoBehaviour
 	}
 	
 	void Dead() {
-		if((int)animal == Rabbits) {
+		if(animal == Animal.Rabbit) {
 			RabbitAnim.SetBool("Jump",false);
 			RabbitAnim.SetBool("Dead",true);
 			go =(GameObject)Instantiate(RabbitBloodEffect,new Vector3(RABBIT.transform.position.x,RABBIT.transform.position.y+1.0f,RABBIT.transform.position.z),Quaternion.identity);
@@ -2721,7 +2709,7 @@ public class Controller : MonoBehaviour
 	void LeftJump() {
 		if(animal == Animal.Deer) {
 			DeerAnim.SetBool("LeftJump",true);
-		} else if((int)animal == Rabbits) {
+		} else if(animal == Animal.Rabbit) {
 			RabbitAnim.SetBool("LR_Jump",true);
 		}
 		if(soundEnable == "true"){
@@ -2732,7 +2720,7 @@ public class Controller : MonoBehaviour
 	void RightJump() {
 		if(animal == Animal.Deer) {
 			DeerAnim.SetBool("RightJump",true);
-		} else if((int)animal == Rabbits) {
+		} else if(animal == Animal.Rabbit) {
 			RabbitAnim.SetBool("LR_Jump",true);
 		}
 		if(soundEnable == "true"){
@@ -2767,7 +2755,7 @@ public class Controller : MonoBehaviour
 				if(currentBaseState.normalizedTime > 0.95f) {
 				}
 			}			
-	    } else if((int)animal == Rabbits) {
+	    } else if(animal == Animal.Rabbit) {
 	    	currentBaseState = RabbitAnim.GetCurrentAnimatorStateInfo(0);
 			if(currentBaseState.nameHash == RightState) {
 				if(currentBaseState.normalizedTime > 0.95f) {
@@ -3252,7 +3240,7 @@ public class Controller : MonoBehaviour
 	}
 
 	public void headStart() {
-		if((int)animal == Rabbits) {
+		if(animal == Animal.Rabbit) {
 			RABBIT.SetActive(false);
 			RHINO.SetActive (false);
 			DEER.SetActive (false);
@@ -3359,7 +3347,7 @@ public class Controller : MonoBehaviour
 	}
 	
 	public void NutroPower() {
-		if((int)animal == Rabbits) {
+		if(animal == Animal.Rabbit) {
 			RABBIT.SetActive(false);
 			RHINO.SetActive (false);
 			DEER.SetActive (false);
@@ -3393,7 +3381,7 @@ public class Controller : MonoBehaviour
 	
 	public void ShieldPower() {
 		
-		if((int)animal == Rabbits) {
+		if(animal == Animal.Rabbit) {
 		} else if (animal == Animal.Deer) {
 		} else if (animal == Animal.Rhino) {
 		}
