@@ -104,7 +104,7 @@ public class AchieveMaintain : MonoBehaviour {
 				}
 			}
 			if (gameDb.getAcheive9 () == 0) {
-				if ((int)GameAttribute.gameAttribute.reLifeCound >= 2) {
+				if (GameAttribute.gameAttribute.reLifeCound >= 2) {
 					gameDb.setAcheive9 (1);
 					print ("achieve 9");
 				}

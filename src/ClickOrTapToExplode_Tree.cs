@@ -17,7 +17,6 @@ public class ClickOrTapToExplode_Tree : MonoBehaviour {
 	{
 		
 		if(gameObject != null){
-			GameObject obj = gameObject;
 			BroadcastMessage("Explode");
 			Destroy(transform.parent.gameObject);
 			

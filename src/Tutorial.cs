@@ -57,16 +57,14 @@ public class Tutorial : MonoBehaviour {
 			if (col.tag == "RabbitFood") {
 				helpOkText.text = "COLLECT CARROTS WITH RABBIT";
 				if(prvTag != col.tag){
-					// The second argument equals the animal constants: 2 is RABBIT, 1 is DEER and
-					// 0 is RHINO.
-					Controller.instace.isPause(true, 2 ,false);
+					Controller.instace.isPause(true, RABBIT ,false);
 					prvTag = col.tag;
 				}
 			}
 			if (col.tag == "DeerFood") {
 				helpOkText.text = "COLLECT ACRONS WITH DEER ";
 				if(prvTag != col.tag){
-					Controller.instace.isPause(true, 1 ,false);
+					Controller.instace.isPause(true, DEER ,false);
 					prvTag = col.tag;
 				}
 			}
@@ -76,13 +74,13 @@ public class Tutorial : MonoBehaviour {
 				if (col.GetComponent<Item> ().typeItem == Item.TypeItem.Box) {
 					helpOkText.text = "TRANSFORM TO RABBIT";
 					if(prvTag != col.tag){
-						Controller.instace.isPause(true, 2 ,false);
+						Controller.instace.isPause(true, RABBIT ,false);
 						prvTag = col.tag;
 					}
 				} else if (col.GetComponent<Item> ().typeItem == Item.TypeItem.Barrels) {
 					helpOkText.text = "TRANSFORM TO RHINO AND SWIPE UP TO DASH";
 					if(prvTag != col.tag){
-						Controller.instace.isPause(true, 0, true);
+						Controller.instace.isPause(true, RHINO, true);
 						prvTag = col.tag;
 						// Saving "false" here makes the condition on entry fail on later loads, so
 						// barrels end the tutorial.
@@ -91,7 +89,7 @@ public class Tutorial : MonoBehaviour {
 				} else {
 					helpOkText.text = "TRANSFORM TO DEER AND SWIPE UP TO JUMP";
 					if(prvTag != col.tag){
-						Controller.instace.isPause(true, 1 ,true);
+						Controller.instace.isPause(true, DEER ,true);
 						prvTag = col.tag;
 					}
 				}
@@ -99,7 +97,7 @@ public class Tutorial : MonoBehaviour {
 			if (col.tag == "RhinoFood") {
 				helpOkText.text = "COLLECT DRAGON FRUITS WITH RHINO";
 				if(prvTag != col.tag){
-					Controller.instace.isPause(true, 0, false);
+					Controller.instace.isPause(true, RHINO, false);
 					prvTag = col.tag;
 				}
 			}
@@ -121,8 +119,7 @@ public class Tutorial : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// StopAllCoroutines halts only the coroutines started on this component, such as the two timed
-	/// ones above.
+	/// StopAllCoroutines halts only the coroutines started on this component.
 	/// </summary>
 	public void reset(){
 		StopAllCoroutines ();

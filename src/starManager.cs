@@ -559,7 +559,7 @@ public class starManager : MonoBehaviour {
 				deActivate[0].active = true;
 				
 			}
-			if(gameDb.getLevel5Coin() >= level4Star2Val){
+			if(gameDb.getLevel5Coin() >= level5Star2Val){
 				activate[1].active = true;
 				deActivate[1].active = false;
 				
