@@ -30,17 +30,17 @@ public class StyleIdSM12 : MonoBehaviour {
 	///Return function of SM2, here you can edit function for SM1 and SM2
 	public int[] getSM12StyleId(int level){
 		if(GameData.LoadTutorial().Equals("true")){
-				if(( StripCnt)==0){
+				if(StripCnt==0){
 					currSM1styleId = 0;
 					currSM2styleId = 0;
 					StripCnt = 1;
 				}
-				else if(( StripCnt)==1){
+				else if(StripCnt==1){
 					currSM1styleId = 0;
 					currSM2styleId = 0;
 					StripCnt = 0;
 				}
-				else if(( StripCnt)==2){
+				else if(StripCnt==2){
 					currSM1styleId = 0;
 					currSM2styleId = 0;
 					StripCnt = 1;
@@ -51,17 +51,17 @@ public class StyleIdSM12 : MonoBehaviour {
 				else{
 					// Example outside tutorial mode: counts 0, 1, 0 give the pairs (0,1), (2,3),
 					// (0,1).
-					if(( StripCnt) == 0) {
+					if(StripCnt == 0) {
 						currSM1styleId = 0;
 						currSM2styleId = 1;
 						StripCnt = 1;
 						}
-						else if (( StripCnt) == 1) {
+						else if (StripCnt == 1) {
 							currSM1styleId = 2;
 							currSM2styleId = 3;
 							StripCnt = 0;
 						}
-						else if (( StripCnt) == 2) {
+						else if (StripCnt == 2) {
 							currSM1styleId = 3;
 							currSM2styleId = 0;
 							StripCnt = 0;
